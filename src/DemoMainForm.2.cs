@@ -19,11 +19,16 @@ namespace priroVel
         /// <summary>
         /// Both m and n are initialized here and never read by the methods in this file.
         /// </summary>
-        private IContainer components = null;
         public int m = 65;
         public int n = 12;
 
         public int barcodeFontType = 0;
+
+        /// <summary>
+        /// Character count of the barcode text, set by btnPrintCodeBar_Click and used as the
+        /// length byte of the barcode commands.
+        /// </summary>
+        public int codeLength = 0;
 
         /// <summary>
         /// Indexes 0, 3, 4, 5 and 7 are filled from the form controls before each effects command,

@@ -1,5 +1,6 @@
 #region usings
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Text;
@@ -156,7 +157,7 @@ namespace priroVel
 			{
 				// This branch runs only when a parallel handle is open and not closed. All of its
 				// output goes through paralellFileStream.
-				initializeSerialPrinter();
+				initializeParalellPrinter();
 				paralellFileStream.Write(new byte[] { 0x1B, 0x61, 0x01 }, 0, 3);  //CENTERED ALIGN
 
 				// Printing Header
@@ -448,6 +449,170 @@ namespace priroVel
 				ethernetStreamWriter.Flush();
 			};
 			#endregion
+		}
+
+		/// <summary>
+		/// Prints every symbology the chosen model offers, each under a line with its name, with
+		/// the GS k and GS ( k commands that btnPrintCodeBar_Click sends.
+		/// </summary>
+		private void imprimirTodosLosCódigosDeBarraToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			List<byte> document = new List<byte>();
+			document.AddRange(new byte[] { 0x1B, 0x40 });
+			// HRI below the bars (GS H 2), height 80 dots (GS h), module width 2 (GS w).
+			document.AddRange(new byte[] { 0x1D, 0x48, 0x02, 0x1D, 0x68, 0x50, 0x1D, 0x77, 0x02 });
+
+			// Each m is the one the symbology's radio button handler sets.
+			addBarcodeExample(document, "UPC-A", 65, "123456789012");
+			addBarcodeExample(document, "EAN13", 67, "4006381333931");
+			addBarcodeExample(document, "EAN8", 68, "96385074");
+			addBarcodeExample(document, "CODE39", 69, "ABC-123");
+			addBarcodeExample(document, "CODE93", 72, "CODE93");
+			addBarcodeExample(document, "ITF", 70, "1234567890");
+			// Codabar carries its start and stop characters, Code128 its "{B" code set prefix.
+			addBarcodeExample(document, "CODABAR", 71, "A123456B");
+			addBarcodeExample(document, "CODE128", 73, "{BCode-128");
+
+			if (rbtCYTAVIA80.Checked)
+			{
+				document.AddRange(Encoding.ASCII.GetBytes("QR Code\n"));
+				addSymbolCommand(document, 49, 80, Encoding.ASCII.GetBytes("0QR 0123456789"));
+				addSymbolCommand(document, 49, 69, 49);
+				addSymbolCommand(document, 49, 67, 6);
+				addSymbolCommand(document, 49, 81, 48);
+				document.Add(0x0A);
+
+				document.AddRange(Encoding.ASCII.GetBytes("PDF417\n"));
+				addSymbolCommand(document, 48, 80, Encoding.ASCII.GetBytes("0PDF417 0123456789"));
+				addSymbolCommand(document, 48, 65, 0);
+				addSymbolCommand(document, 48, 66, 0);
+				addSymbolCommand(document, 48, 67, 3);
+				addSymbolCommand(document, 48, 68, 3);
+				addSymbolCommand(document, 48, 69, 48, 49);
+				addSymbolCommand(document, 48, 70, 0);
+				addSymbolCommand(document, 48, 81, 48);
+				document.Add(0x0A);
+			}
+
+			printExampleOnOpenLink(document.ToArray());
+		}
+
+		/// <summary>
+		/// Adds the name line, then GS k m n with the data, then a feed.
+		/// </summary>
+		private static void addBarcodeExample(List<byte> document, string name, byte m, string data)
+		{
+			document.AddRange(Encoding.ASCII.GetBytes(name + "\n"));
+			document.AddRange(new byte[] { 0x1D, 0x6B, m, (byte)data.Length });
+			document.AddRange(Encoding.ASCII.GetBytes(data));
+			document.Add(0x0A);
+		}
+
+		/// <summary>
+		/// Adds GS ( k pL pH cn fn with its parameters; pL and pH count cn, fn and the parameters.
+		/// The store function (80) takes its "0" (48) as the first parameter byte.
+		/// </summary>
+		private static void addSymbolCommand(List<byte> document, byte cn, byte fn, params byte[] parameters)
+		{
+			int length = parameters.Length + 2;
+			document.AddRange(new byte[] { 0x1D, 0x28, 0x6B, (byte)(length % 256), (byte)(length / 256), cn, fn });
+			document.AddRange(parameters);
+		}
+
+		/// <summary>
+		/// Prints solid black blocks: lines of the full-block character (0xDB) across the paper
+		/// width in font A.
+		/// </summary>
+		private void imprimirBloquesToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			int columns = rbtCYTAVIA80.Checked ? 48 : 32;
+			List<byte> document = new List<byte>();
+			document.AddRange(new byte[] { 0x1B, 0x40 });
+
+			// A full line wraps by itself; a line feed after it would leave a blank line.
+			for (int i = 0; i < 4 * columns; i++)
+			{
+				document.Add(0xDB);
+			}
+
+			printExampleOnOpenLink(document.ToArray());
+		}
+
+		/// <summary>
+		/// Prints the rolling ASCII pattern: lines of the characters 0x20 to 0x7E as wide as the
+		/// paper, each starting one character further, through one cycle of the 95 characters.
+		/// </summary>
+		private void imprimirRolloASCIIToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			int columns = rbtCYTAVIA80.Checked ? 48 : 32;
+			List<byte> document = new List<byte>();
+			document.AddRange(new byte[] { 0x1B, 0x40 });
+
+			// As with the blocks, each full line wraps by itself.
+			for (int line = 0; line < 95; line++)
+			{
+				for (int column = 0; column < columns; column++)
+				{
+					document.Add((byte)(0x20 + (line + column) % 95));
+				}
+			}
+
+			printExampleOnOpenLink(document.ToArray());
+		}
+
+		/// <summary>
+		/// Sends an example's bytes over the checked link that is open, then a feed and, when
+		/// chxCutPapper is checked, the model's cut.
+		/// </summary>
+		private void printExampleOnOpenLink(byte[] document)
+		{
+			if (rbtSerial.Checked && serialPort.IsOpen)
+			{
+				serialPort.Write(document, 0, document.Length);
+				printLineFeedSerialPrinter(1);
+				cutPaperSerialPrinter(chxCutPapper.Checked);
+			}
+			else if (rbtParallel.Checked && !paralellSafeFileHandle.IsClosed)
+			{
+				paralellFileStream.Write(document, 0, document.Length);
+				printLineFeedParalellPrinter(1);
+				cutPaperParalellPrinter(chxCutPapper.Checked);
+			}
+			else if (rbtUsb.Checked)
+			{
+				PrintDialog printD = new PrintDialog();
+				printD.PrinterSettings = new PrinterSettings();
+
+				if (printD.ShowDialog() == DialogResult.OK)
+				{
+					Print(printD.PrinterSettings.PrinterName, document);
+					printLineFeedUsbPrinter(printD.PrinterSettings, 1);
+					cutPaperUsbPrinter(printD.PrinterSettings, chxCutPapper.Checked);
+				}
+			}
+			else if (rbtEthernet.Checked && tcpClient.Connected)
+			{
+				// The writer is flushed after every job, so the raw bytes go out in order.
+				ethernetStreamWriter.BaseStream.Write(document, 0, document.Length);
+				printLineFeedEthernetPrinter(1);
+				cutPaperEthernetPrinter(chxCutPapper.Checked);
+				ethernetStreamWriter.Flush();
+			}
+		}
+
+		private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			MessageBox.Show(this.Text + "\nVersión " + GetType().Assembly.GetName().Version, "Acerca de...");
+		}
+
+		private void manualDeProgramaciónCYTAVIA57ToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			MessageBox.Show("El manual de programación no está incluido en este demo.");
+		}
+
+		private void manualDeProgramaciónCYTAVIA80ToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			MessageBox.Show("El manual de programación no está incluido en este demo.");
 		}
 	}
 }
