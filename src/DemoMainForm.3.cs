@@ -133,8 +133,9 @@ namespace priroVel
                         // passes the check above, but this call then fails on a null SelectedItem.
                         tcpClient.Connect(txbEthernetIp.Text, Convert.ToInt32(cbxTcpPorts.SelectedItem.ToString()));
                         // The writer buffers its output. Nothing reaches the printer until Flush
-                        // is called, which is why every print path ends with Flush.
-                        ethernetStreamWriter = new StreamWriter(tcpClient.GetStream());
+                        // is called, which is why every print path ends with Flush. Latin-1 sends
+                        // each char 0 to 255 as that one byte.
+                        ethernetStreamWriter = new StreamWriter(tcpClient.GetStream(), Encoding.GetEncoding(28591));
                         btnConnect.Text = "Desconectar";
                     }
                     catch (Exception exc)

@@ -862,8 +862,8 @@ namespace priroVel
 								    this.rbtBarcodeITF.Checked)
 								{
 									// The network branch writes characters through
-									// ethernetStreamWriter. Bytes above 127 depend on that
-									// writer's encoding.
+									// ethernetStreamWriter, which sends each char 0 to 255 as
+									// that one byte.
 									initializeEthernetPrinter();
 									//Change Position
 									this.ethernetStreamWriter.Write(Convert.ToChar(29).ToString()+Convert.ToChar(72)+Convert.ToChar(int.Parse(this.cbxPosition.SelectedIndex.ToString())));
