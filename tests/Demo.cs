@@ -23,6 +23,8 @@ namespace priroVel.Tests
     /// </summary>
     internal sealed class Demo
     {
+        public const int ESC = 0x1B, GS = 0x1D, LF = 0x0A;
+
         public DemoMainForm Form;
         public readonly List<string> Messages = new List<string>();
         public string FileToOpen;

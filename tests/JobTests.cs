@@ -7,19 +7,13 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
+using static priroVel.Tests.Demo;
 
 namespace priroVel.Tests
 {
     /// <summary>One test for each job of the window, on the bytes the printer receives.</summary>
     public class JobTests
     {
-        const int ESC = 0x1B, GS = 0x1D, LF = 0x0A;
-
-        static string Hex(byte[] bytes)
-        {
-            return BitConverter.ToString(bytes);
-        }
-
         static string TempFile(string extension, string text)
         {
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + extension);
@@ -96,16 +90,16 @@ namespace priroVel.Tests
                 switch (link)
                 {
                     case "LAN":
-                        Assert.Equal(Demo.Hex(ESC, 'a', 1, ESC, '!', 8, ESC, '-', 0, "Hola", LF, LF, LF, GS, 'V', 66, 0), Hex(demo.OnLan(job)));
+                        Assert.Equal(Hex(ESC, 'a', 1, ESC, '!', 8, ESC, '-', 0, "Hola", LF, LF, LF, GS, 'V', 66, 0), Hex(demo.OnLan(job)));
                         break;
                     case "Serial":
-                        Assert.Equal(Demo.Hex(ESC, 'a', 1, ESC, '!', 8, "Hola", LF, GS, 'V', 66, 0), Hex(demo.OnSerial(job)));
+                        Assert.Equal(Hex(ESC, 'a', 1, ESC, '!', 8, "Hola", LF, GS, 'V', 66, 0), Hex(demo.OnSerial(job)));
                         break;
                     case "Parallel":
-                        Assert.Equal(Demo.Hex(ESC, 'a', 1, ESC, '!', 8, "Hola", LF, GS, 'V', 66, 0), Hex(demo.OnParallel(job)));
+                        Assert.Equal(Hex(ESC, 'a', 1, ESC, '!', 8, "Hola", LF, GS, 'V', 66, 0), Hex(demo.OnParallel(job)));
                         break;
                     case "USB":
-                        Assert.Equal(Demo.Hex(ESC, 'a', 1, ESC, '!', 8, ESC, '-', 0, "Hola", LF, LF, LF, GS, 'V', 66, 0), Hex(demo.OnUsb(job)));
+                        Assert.Equal(Hex(ESC, 'a', 1, ESC, '!', 8, ESC, '-', 0, "Hola", LF, LF, LF, GS, 'V', 66, 0), Hex(demo.OnUsb(job)));
                         break;
                 }
             });
@@ -119,11 +113,11 @@ namespace priroVel.Tests
                 demo.Check("rbtAlignRight");
                 demo.Get<CheckBox>("chxUnderLine").Checked = true;
                 string sent = Hex(demo.OnLan(() => demo.Click("btnFontEffectsTestPage")));
-                string line = Demo.Hex("The Factory CYTAVIA", LF);
+                string line = Hex("The Factory CYTAVIA", LF);
                 Assert.Equal(32, (sent.Length - sent.Replace(line, "").Length) / line.Length);
-                Assert.StartsWith(Demo.Hex(ESC, '@', ESC, '!', 0, ESC, '-', 0) + "-" + line, sent);
+                Assert.StartsWith(Hex(ESC, '@', ESC, '!', 0, ESC, '-', 0) + "-" + line, sent);
                 // The last line has every effect on: font B, emphasis, double height and width.
-                Assert.EndsWith(Demo.Hex(ESC, '@', ESC, '!', 0x39, ESC, '-', 1) + "-" + line + "-" + Demo.Hex(ESC, '@'), sent);
+                Assert.EndsWith(Hex(ESC, '@', ESC, '!', 0x39, ESC, '-', 1) + "-" + line + "-" + Hex(ESC, '@'), sent);
                 Assert.True(demo.Get<RadioButton>("rbtAlignLeft").Checked);
                 Assert.False(demo.Get<CheckBox>("chxUnderLine").Checked);
             });
@@ -135,7 +129,7 @@ namespace priroVel.Tests
             Demo.Run(demo =>
             {
                 demo.Get<ComboBox>("cbxPapperSize").SelectedIndex = 1;
-                Assert.Equal(Demo.Hex(GS, 'W', 0x96, 2), Hex(demo.OnLan(() => demo.Click("btnApplyPapperSize"))));
+                Assert.Equal(Hex(GS, 'W', 0x96, 2), Hex(demo.OnLan(() => demo.Click("btnApplyPapperSize"))));
                 Assert.Equal(203, demo.Get<TextBox>("txbTextToPrint").Width);
             });
         }
@@ -146,7 +140,7 @@ namespace priroVel.Tests
             Demo.Run(demo =>
             {
                 demo.Get<TextBox>("txbHexCommands").Text = "1B 40,0A";
-                Assert.Equal(Demo.Hex(ESC, '@', LF), Hex(demo.OnLan(() => demo.Click("btnSendCommand"))));
+                Assert.Equal(Hex(ESC, '@', LF), Hex(demo.OnLan(() => demo.Click("btnSendCommand"))));
             });
         }
 
@@ -159,7 +153,7 @@ namespace priroVel.Tests
                 Assert.Equal(13, demo.Get<TextBox>("txbBarcodeText").MaxLength);
                 demo.Get<TextBox>("txbBarcodeText").Text = "4006381333931";
                 Assert.Equal(
-                    Demo.Hex(ESC, '@', GS, 'H', 2, GS, 'f', 0, GS, 'h', 5, GS, 'w', 3, GS, 'k', 67, 13, "4006381333931", LF, LF),
+                    Hex(ESC, '@', GS, 'H', 2, GS, 'f', 0, GS, 'h', 5, GS, 'w', 3, GS, 'k', 67, 13, "4006381333931", LF, LF),
                     Hex(demo.OnLan(() => demo.Click("btnPrintCodeBar"))));
             });
         }
@@ -172,7 +166,7 @@ namespace priroVel.Tests
                 demo.Check("rbtAlignRight");
                 demo.Check("rbtFontTypeB");
                 demo.Get<CheckBox>("chxDoubleWidth").Checked = true;
-                Assert.Equal(Demo.Hex(ESC, '@'), Hex(demo.OnLan(() => demo.Click("inicializarImpresoraToolStripMenuItem"))));
+                Assert.Equal(Hex(ESC, '@'), Hex(demo.OnLan(() => demo.Click("inicializarImpresoraToolStripMenuItem"))));
                 Assert.True(demo.Get<RadioButton>("rbtAlignLeft").Checked);
                 Assert.True(demo.Get<RadioButton>("rbtFontTypeA").Checked);
                 Assert.False(demo.Get<CheckBox>("chxDoubleWidth").Checked);
@@ -186,7 +180,7 @@ namespace priroVel.Tests
             {
                 demo.FileToOpen = TempFile(".txt", "Hola\n\nMundo\n");
                 Assert.Equal(
-                    Demo.Hex(ESC, '@', ESC, 'a', 0, ESC, '!', 0, ESC, '-', 0, "Hola", LF, LF, "Mundo", LF),
+                    Hex(ESC, '@', ESC, 'a', 0, ESC, '!', 0, ESC, '-', 0, "Hola", LF, LF, "Mundo", LF),
                     Hex(demo.OnLan(() => demo.Click("imprimirArchivoDeTextoToolStripMenuItem"))));
             });
         }
@@ -208,7 +202,7 @@ namespace priroVel.Tests
                 }
                 // One 24-dot band, three bytes a column, the top row in the high bit.
                 Assert.Equal(
-                    Demo.Hex(ESC, '@', ESC, '3', 24, ESC, '*', 33, 3, 0, 0x80, 0, 0, 0, 0, 0, 0x40, 0, 0, LF, ESC, '3', 30, GS, 'V', 66, 3),
+                    Hex(ESC, '@', ESC, '3', 24, ESC, '*', 33, 3, 0, 0x80, 0, 0, 0, 0, 0, 0x40, 0, 0, LF, ESC, '3', 30, GS, 'V', 66, 3),
                     Hex(demo.OnUsb(() => demo.Click("imprimirImagenToolStripMenuItem"))));
             });
         }
@@ -220,7 +214,7 @@ namespace priroVel.Tests
             {
                 demo.FileToOpen = TempFile(".txt", "1B 40\nHola mundo\n\n1b,61 01\n");
                 Assert.Equal(
-                    Demo.Hex(ESC, '@', "Holamundo", ESC, 'a', 1, LF),
+                    Hex(ESC, '@', "Holamundo", ESC, 'a', 1, LF),
                     Hex(demo.OnLan(() => demo.Click("enviarArchivoDeComandosToolStripMenuItem"))));
             });
         }
@@ -230,7 +224,7 @@ namespace priroVel.Tests
         {
             Demo.Run(demo =>
             {
-                Assert.Equal(Demo.Hex(GS, '(', 'A', 2, 0, 0, 2), Hex(demo.OnLan(() => demo.Click("imprimirPáginaDePruebaToolStripMenuItem"))));
+                Assert.Equal(Hex(GS, '(', 'A', 2, 0, 0, 2), Hex(demo.OnLan(() => demo.Click("imprimirPáginaDePruebaToolStripMenuItem"))));
             });
         }
 
@@ -240,10 +234,10 @@ namespace priroVel.Tests
             Demo.Run(demo =>
             {
                 string sent = Hex(demo.OnLan(() => demo.Click("imprimirFacturaDeEjemploToolStripMenuItem")));
-                Assert.StartsWith(Demo.Hex(ESC, 'a', 1, "1ERA LINEA DE NOMBRE DEL ESTABLECIMIENTO", LF), sent);
+                Assert.StartsWith(Hex(ESC, 'a', 1, "1ERA LINEA DE NOMBRE DEL ESTABLECIMIENTO", LF), sent);
                 // UPC-A with the barcode height of 255 in one byte.
-                Assert.Contains(Demo.Hex(GS, 'h', 0xFF, GS, 'f', 0x30, GS, 'H', 2, GS, 'w', 3, GS, 'k', 0x41, 12, "123456789012", LF, LF), sent);
-                Assert.EndsWith(Demo.Hex("www.Pagina.com.pe/encuesta.html ", LF, LF, GS, 'V', 0x41, 0), sent);
+                Assert.Contains(Hex(GS, 'h', 0xFF, GS, 'f', 0x30, GS, 'H', 2, GS, 'w', 3, GS, 'k', 0x41, 12, "123456789012", LF, LF), sent);
+                Assert.EndsWith(Hex("www.Pagina.com.pe/encuesta.html ", LF, LF, GS, 'V', 0x41, 0), sent);
             });
         }
 
@@ -253,12 +247,12 @@ namespace priroVel.Tests
             Demo.Run(demo =>
             {
                 string sent = Hex(demo.OnLan(() => demo.Click("imprimirTodosLosCódigosDeBarraToolStripMenuItem")));
-                Assert.StartsWith(Demo.Hex(ESC, '@', GS, 'H', 2, GS, 'h', 80, GS, 'w', 2, "UPC-A", LF, GS, 'k', 65, 12, "123456789012", LF), sent);
+                Assert.StartsWith(Hex(ESC, '@', GS, 'H', 2, GS, 'h', 80, GS, 'w', 2, "UPC-A", LF, GS, 'k', 65, 12, "123456789012", LF), sent);
                 foreach (var symbology in new[] { Tuple.Create("EAN13", 67), Tuple.Create("EAN8", 68), Tuple.Create("CODE39", 69), Tuple.Create("CODE93", 72), Tuple.Create("ITF", 70), Tuple.Create("CODABAR", 71), Tuple.Create("CODE128", 73) })
-                    Assert.Contains(Demo.Hex(symbology.Item1, LF, GS, 'k', symbology.Item2), sent);
-                Assert.Contains(Demo.Hex("QR Code", LF, GS, '(', 'k', 16, 0, 49, 80, 48, "QR 0123456789"), sent);
-                Assert.Contains(Demo.Hex("PDF417", LF, GS, '(', 'k', 20, 0, 48, 80, 48, "PDF417 0123456789"), sent);
-                Assert.EndsWith(Demo.Hex(GS, '(', 'k', 3, 0, 48, 81, 48, LF, LF), sent);
+                    Assert.Contains(Hex(symbology.Item1, LF, GS, 'k', symbology.Item2), sent);
+                Assert.Contains(Hex("QR Code", LF, GS, '(', 'k', 16, 0, 49, 80, 48, "QR 0123456789"), sent);
+                Assert.Contains(Hex("PDF417", LF, GS, '(', 'k', 20, 0, 48, 80, 48, "PDF417 0123456789"), sent);
+                Assert.EndsWith(Hex(GS, '(', 'k', 3, 0, 48, 81, 48, LF, LF), sent);
             });
         }
 
@@ -268,7 +262,7 @@ namespace priroVel.Tests
             Demo.Run(demo =>
             {
                 Assert.Equal(
-                    Demo.Hex(ESC, '@', Enumerable.Repeat((byte)0xDB, 4 * 48).ToArray(), LF),
+                    Hex(ESC, '@', Enumerable.Repeat((byte)0xDB, 4 * 48).ToArray(), LF),
                     Hex(demo.OnLan(() => demo.Click("imprimirBloquesToolStripMenuItem"))));
             });
         }
