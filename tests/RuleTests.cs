@@ -106,12 +106,14 @@ namespace priroVel.Tests
         }
 
         [Fact]
-        public void Code128SetCPacksDigitPairsAfterPaddingToEven()
+        public void Code128SetCClearsTheTextThenPacksDigitPairsAfterPaddingToEven()
         {
             Demo.Run(demo =>
             {
                 demo.Check("rbtBarcodeCODE128");
+                demo.Get<TextBox>("txbBarcodeText").Text = "AB";
                 demo.Get<ComboBox>("cbxCharA").SelectedIndex = 2;
+                Assert.Equal("", demo.Get<TextBox>("txbBarcodeText").Text);
                 demo.Get<TextBox>("txbBarcodeText").Text = "12345";
                 Assert.Equal(
                     Hex(ESC, '@', GS, 'h', 5, GS, 'f', 48, GS, 'H', 2, GS, 'w', 3, GS, 'k', 73, 4, '{', 'C', 0x01, 0x23, 0x45, LF),
