@@ -207,6 +207,15 @@ namespace priroVel.Tests
             return File.Exists(path) ? new FileInfo(path).Length : 0;
         }
 
+        /// <summary>A new temporary file with the extension, holding the text unless it is null.</summary>
+        public static string TempFile(string extension, string text)
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + extension);
+            if (text != null)
+                File.WriteAllText(path, text);
+            return path;
+        }
+
         /// <summary>Joins byte values (int, char), byte arrays and ASCII text into the bytes expected.</summary>
         public static string Hex(params object[] parts)
         {

@@ -14,14 +14,6 @@ namespace priroVel.Tests
     /// <summary>One test for each job of the window, on the bytes the printer receives.</summary>
     public class JobTests
     {
-        static string TempFile(string extension, string text)
-        {
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + extension);
-            if (text != null)
-                File.WriteAllText(path, text);
-            return path;
-        }
-
         [Fact]
         public void Job01_WindowOpensWithItsListsFilled()
         {

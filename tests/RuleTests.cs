@@ -219,8 +219,7 @@ namespace priroVel.Tests
             Demo.Run(demo =>
             {
                 demo.Get<TextBox>("txbHexCommands").Text = "1B 40 0A";
-                demo.FileToOpen = System.IO.Path.GetTempFileName() + ".txt";
-                System.IO.File.WriteAllText(demo.FileToOpen, "1B 40\nHola mundo\n\n1b 61 01\n");
+                demo.FileToOpen = TempFile(".txt", "1B 40\nHola mundo\n\n1b 61 01\n");
                 Assert.Equal(
                     Hex(ESC, '@', LF, ESC, 'a', 0, ESC, '!', 0, ESC, '@', LF, "Hola mundo", LF, ESC, 'a', 1, LF),
                     Hex(demo.OnSerial(() =>
