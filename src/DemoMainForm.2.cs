@@ -828,15 +828,12 @@ namespace priroVel
                     paralellSafeFileHandle = CreateFile(cbxLPTPorts.Text + ":", FileAccess.Write, 0, IntPtr.Zero, FileMode.OpenOrCreate, 0, IntPtr.Zero);
                     // The stream is opened for ReadWrite over a handle created for write access.
                     paralellFileStream = new FileStream(paralellSafeFileHandle, FileAccess.ReadWrite);
+                    btnConnect.Text = "Desconectar";
                 }
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message);
                 }
-
-                // This caption is set outside the try block, so it changes even when opening
-                // fails.
-                btnConnect.Text = "Desconectar";
             }
             else
             {

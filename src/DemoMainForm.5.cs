@@ -20,7 +20,7 @@ namespace priroVel
 		private void btnPrintCodeBar_Click(object sender, EventArgs e)
 		{
 			// This captures the text once, before the Code128 set C branches can prepend a "0" to
-			// the text box. The USB and network paths send this captured value.
+			// the text box.
 			String barCode = this.txbBarcodeText.Text.ToString();
 			
 			// codeLength is the character count of the text as typed. Symbologies that take a
@@ -362,9 +362,8 @@ namespace priroVel
 							
 							byte Ecl = (byte)Convert.ToInt32(this.cbxErrorCorrection.Text);
 							// The PDF417 error level command carries an extra mode byte (48)
-							// before the level. That makes it 8 bytes plus the level, and the same
-							// length field is still sent as 3.
-							this.serialPort.Write(new byte[]{(byte)29, (byte)40, (byte)107, (byte)3, (byte)0, (byte)48, (byte)69, (byte)48},0,8);
+							// before the level, so its length field is 4.
+							this.serialPort.Write(new byte[]{(byte)29, (byte)40, (byte)107, (byte)4, (byte)0, (byte)48, (byte)69, (byte)48},0,8);
 							this.serialPort.Write(new byte[]{Ecl},0,1);
 							
 							//Change PDF417 Type
@@ -647,7 +646,7 @@ namespace priroVel
 								//Change Error Correction Level
 								
 								byte Ecl = (byte)Convert.ToInt32(this.cbxErrorCorrection.Text);
-								this.paralellFileStream.Write(new byte[]{(byte)29, (byte)40, (byte)107, (byte)3, (byte)0, (byte)48, (byte)69, (byte)48},0,8);
+								this.paralellFileStream.Write(new byte[]{(byte)29, (byte)40, (byte)107, (byte)4, (byte)0, (byte)48, (byte)69, (byte)48},0,8);
 								this.paralellFileStream.Write(new byte[]{Ecl},0,1);
 								
 								//Change PDF417 Type
@@ -725,8 +724,8 @@ namespace priroVel
 									else if (rbtBarcodeCODE128.Checked)
 									{
 										// Only set C changes anything here: an odd length is
-										// padded and codeLength is updated. The string that gets
-										// sent is barCode, captured before the padding.
+										// padded and codeLength is updated. The padded text box
+										// content is sent.
 										switch (this.cbxCharA.Text)
 										{
 											case "A":
@@ -741,7 +740,7 @@ namespace priroVel
 										}
 										// The "{" and the set letter are sent as text inside the
 										// same string, and the count adds 2 for them.
-										RawPrinterHelper.SendStringToPrinter(pd.PrinterSettings.PrinterName, string.Concat(new String[]{Convert.ToChar(29).ToString(), Convert.ToChar(107).ToString(), Convert.ToChar(m).ToString(), Convert.ToChar(codeLength+2).ToString(),"{",cbxCharA.Text,@barCode}));
+										RawPrinterHelper.SendStringToPrinter(pd.PrinterSettings.PrinterName, string.Concat(new String[]{Convert.ToChar(29).ToString(), Convert.ToChar(107).ToString(), Convert.ToChar(m).ToString(), Convert.ToChar(codeLength+2).ToString(),"{",cbxCharA.Text,txbBarcodeText.Text}));
 										
 										//Feed n lines
 										printLineFeedUsbPrinter(pd.PrinterSettings, 2);
@@ -910,9 +909,7 @@ namespace priroVel
 												break;
 										}
 										
-										// The data sent is barCode from the start of the handler,
-										// not the padded text box content.
-										this.ethernetStreamWriter.Write(string.Concat(new String[]{Convert.ToChar(29).ToString(), Convert.ToChar(107).ToString(), Convert.ToChar(m).ToString(), Convert.ToChar(codeLength+2).ToString(),"{",cbxCharA.Text,@barCode}));
+										this.ethernetStreamWriter.Write(string.Concat(new String[]{Convert.ToChar(29).ToString(), Convert.ToChar(107).ToString(), Convert.ToChar(m).ToString(), Convert.ToChar(codeLength+2).ToString(),"{",cbxCharA.Text,txbBarcodeText.Text}));
 										
 										//Feed n lines
 										printLineFeedEthernetPrinter(2);
@@ -950,7 +947,7 @@ namespace priroVel
 										{
 											pL = 1;
 										}
-										this.ethernetStreamWriter.Write(string.Concat(new String[]{Convert.ToChar(29).ToString(), Convert.ToChar(40).ToString(), Convert.ToChar(107).ToString(), Convert.ToChar(@barCode.Length + 3).ToString(), Convert.ToChar(pL).ToString(), Convert.ToChar(49).ToString(), Convert.ToChar(80).ToString(), Convert.ToChar(48).ToString(),@barCode}));
+										this.ethernetStreamWriter.Write(string.Concat(new String[]{Convert.ToChar(29).ToString(), Convert.ToChar(40).ToString(), Convert.ToChar(107).ToString(), Convert.ToChar((@barCode.Length + 3) % 256).ToString(), Convert.ToChar(pL).ToString(), Convert.ToChar(49).ToString(), Convert.ToChar(80).ToString(), Convert.ToChar(48).ToString(),@barCode}));
 										
 										
 										//Change Error Correction Level
@@ -983,7 +980,7 @@ namespace priroVel
 										{
 											pL = 1;
 										}
-										this.ethernetStreamWriter.Write(string.Concat(new String[]{Convert.ToChar(29).ToString(), Convert.ToChar(40).ToString(), Convert.ToChar(107).ToString(), Convert.ToChar(@barCode.Length + 3).ToString(), Convert.ToChar(pL).ToString(), Convert.ToChar(48).ToString(), Convert.ToChar(80).ToString(), Convert.ToChar(48).ToString(),@barCode}));
+										this.ethernetStreamWriter.Write(string.Concat(new String[]{Convert.ToChar(29).ToString(), Convert.ToChar(40).ToString(), Convert.ToChar(107).ToString(), Convert.ToChar((@barCode.Length + 3) % 256).ToString(), Convert.ToChar(pL).ToString(), Convert.ToChar(48).ToString(), Convert.ToChar(80).ToString(), Convert.ToChar(48).ToString(),@barCode}));
 										
 										
 										//Change Columns Number

@@ -119,6 +119,11 @@ namespace priroVel.Tests
                     Hex(ESC, '@', GS, 'h', 5, GS, 'f', 48, GS, 'H', 2, GS, 'w', 3, GS, 'k', 73, 4, '{', 'C', 0x01, 0x23, 0x45, LF),
                     Hex(demo.OnSerial(() => demo.Click("btnPrintCodeBar"))));
                 Assert.Equal("012345", demo.Get<TextBox>("txbBarcodeText").Text);
+                // USB and LAN send the padded digits as text: the count 6 covers "{C0123".
+                demo.Get<TextBox>("txbBarcodeText").Text = "123";
+                Assert.Contains(Hex(GS, 'k', 73, 6, "{C0123", LF), Hex(demo.OnUsb(() => demo.Click("btnPrintCodeBar"))));
+                demo.Get<TextBox>("txbBarcodeText").Text = "123";
+                Assert.Contains(Hex(GS, 'k', 73, 6, "{C0123", LF), Hex(demo.OnLan(() => demo.Click("btnPrintCodeBar"))));
             });
         }
 
@@ -136,6 +141,8 @@ namespace priroVel.Tests
                     Hex(ESC, '@', GS, '(', 'k', 0x2F, 1, 49, 80, 48, text,
                         GS, '(', 'k', 3, 0, 49, 69, 51, GS, '(', 'k', 3, 0, 49, 67, 9, GS, '(', 'k', 3, 0, 49, 81, 48, LF, LF),
                     Hex(demo.OnSerial(() => demo.Click("btnPrintCodeBar"))));
+                Assert.StartsWith(Hex(GS, '(', 'k', 0x2F, 1, 49, 80, 48, text, GS),
+                    Hex(demo.OnLan(() => demo.Click("btnPrintCodeBar"))));
             });
         }
 
@@ -148,14 +155,18 @@ namespace priroVel.Tests
                 demo.Get<ComboBox>("cbxHeight").SelectedIndex = 1;
                 demo.Get<ComboBox>("cbxWidth").SelectedIndex = 1;
                 demo.Get<ComboBox>("cbxErrorCorrection").SelectedIndex = 1;
-                demo.Get<TextBox>("txbBarcodeText").Text = "PDF";
+                string text = new string('P', 300);
+                demo.Get<TextBox>("txbBarcodeText").Text = text;
                 Assert.Equal(
-                    Hex(GS, '(', 'k', 6, 0, 48, 80, 48, "PDF",
+                    Hex(GS, '(', 'k', 0x2F, 1, 48, 80, 48, text,
                         GS, '(', 'k', 3, 0, 48, 65, 20, GS, '(', 'k', 3, 0, 48, 66, 45,
                         GS, '(', 'k', 3, 0, 48, 67, 2, GS, '(', 'k', 3, 0, 48, 68, 3,
                         GS, '(', 'k', 4, 0, 48, 69, 48, 49, GS, '(', 'k', 3, 0, 48, 70, 1,
                         GS, '(', 'k', 3, 0, 48, 81, 48, LF, LF),
                     Hex(demo.OnLan(() => demo.Click("btnPrintCodeBar"))));
+                // The error level command carries four bytes after its length on every link.
+                Assert.Contains(Hex(GS, '(', 'k', 4, 0, 48, 69, 48, 49), Hex(demo.OnSerial(() => demo.Click("btnPrintCodeBar"))));
+                Assert.Contains(Hex(GS, '(', 'k', 4, 0, 48, 69, 48, 49), Hex(demo.OnParallel(() => demo.Click("btnPrintCodeBar"))));
             });
         }
 
@@ -275,6 +286,27 @@ namespace priroVel.Tests
                     "El puerto está cerrado",
                     "Debe seleccionar un puerto antes de continuar."
                 }, demo.Messages);
+                Assert.Equal("Conectar", demo.Get<Button>("btnConnect").Text);
+            });
+        }
+
+        [Fact]
+        public void ParallelStaysConnectableWhenTheOpenFails()
+        {
+            Demo.Run(demo =>
+            {
+                string output = Environment.GetEnvironmentVariable("STANDIN_OUT");
+                Environment.SetEnvironmentVariable("STANDIN_OUT", System.IO.Path.Combine(output, "missing"));
+                try
+                {
+                    demo.Check("rbtParallel");
+                    demo.Click("btnConnect");
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("STANDIN_OUT", output);
+                }
+                Assert.Single(demo.Messages);
                 Assert.Equal("Conectar", demo.Get<Button>("btnConnect").Text);
             });
         }
