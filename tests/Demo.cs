@@ -60,6 +60,10 @@ namespace priroVel.Tests
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             thread.Join();
+            // libgdiplus frees GDI+ objects (this window's fonts) on the finalizer thread, which is
+            // not safe while the next window lays out text on its own thread: free them now.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             if (error != null)
                 ExceptionDispatchInfo.Capture(error).Throw();
         }
