@@ -137,7 +137,7 @@ namespace priroVel
             foreach (var item in parityValues)
             {
                 // Items follow the enum's declared order, so a combo index doubles as an index
-                // into Enum.GetValues. OpenComPort relies on that mapping for parity.
+                // into Enum.GetValues. OpenComPort relies on that mapping.
                 cbxParity.Items.Add(item.ToString());
             }
 
@@ -354,10 +354,8 @@ namespace priroVel
                     chxDoubleWidth.Checked = false;
                 }
             }
-            else if (rbtEthernet.Checked)
+            else if (rbtEthernet.Checked && tcpClient != null && tcpClient.Connected)
             {
-                // Unlike the serial and parallel branches, this one does not check whether the TCP
-                // client is connected before sending.
                 initializeEthernetPrinter();
 
                 //Colocando sus valores por defecto.
@@ -603,12 +601,11 @@ namespace priroVel
                         // would make this line throw. The catch block reports that error.
                         serialPort.PortName = cbxCOMPorts.SelectedItem.ToString();
                         serialPort.BaudRate = Convert.ToInt32(cbxBaudrate.SelectedItem.ToString());
-                        // Only parity is taken from its combo, mapped by index through the same
-                        // enum order used to fill it. Stop bits and handshake are fixed to One and
-                        // None whatever the combos show.
+                        // Parity, stop bits and handshake are taken from their combos, mapped by
+                        // index through the same enum order used to fill them.
                         serialPort.Parity = ((System.IO.Ports.Parity[])System.Enum.GetValues(typeof(System.IO.Ports.Parity)))[cbxParity.SelectedIndex];
-                        serialPort.StopBits = StopBits.One;
-                        serialPort.Handshake = Handshake.None;
+                        serialPort.StopBits = ((System.IO.Ports.StopBits[])System.Enum.GetValues(typeof(System.IO.Ports.StopBits)))[cbxStopBits.SelectedIndex];
+                        serialPort.Handshake = ((System.IO.Ports.Handshake[])System.Enum.GetValues(typeof(System.IO.Ports.Handshake)))[cbxHandShake.SelectedIndex];
                         serialPort.ReadTimeout = 1000;
                         serialPort.Open();
 
@@ -780,21 +777,19 @@ namespace priroVel
                     {
                         List<byte> commandBytes = new List<byte>();
 
-                        // Tokens are separated by single spaces. Two spaces in a row yield an
-                        // empty token, which byte.Parse rejects.
-                        foreach (string token in line.Split(new char[] { ' ' }))
+                        // Tokens are separated by spaces; two spaces in a row count as one.
+                        foreach (string token in line.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
                         {
                             // Si no es un byte hexadecimal se envía la línea como texto.
-                            if (token.ToString().Length > 3)
+                            if (token.ToString().Length > 3 || !byte.TryParse(token, System.Globalization.NumberStyles.HexNumber, null, out byte commandByte))
                             {
+                                // Only the text goes out: the bytes parsed before it are dropped.
+                                commandBytes.Clear();
                                 serialPort.Write(line.ToString());
                                 break;
                             }
 
-                            // Byte-sized hex values only. A three-character token such as "100"
-                            // exceeds 255, so byte.Parse throws, and nothing in this method
-                            // catches it.
-                            commandBytes.Add(byte.Parse(token, System.Globalization.NumberStyles.HexNumber));
+                            commandBytes.Add(commandByte);
                         }
 
                         if (commandBytes.ToArray().Length > 0)
@@ -826,13 +821,17 @@ namespace priroVel
                     // The port name gets a colon appended, so a list entry such as "LPT1" opens
                     // the device "LPT1:".
                     paralellSafeFileHandle = CreateFile(cbxLPTPorts.Text + ":", FileAccess.Write, 0, IntPtr.Zero, FileMode.OpenOrCreate, 0, IntPtr.Zero);
-                    // The stream is opened for ReadWrite over a handle created for write access.
-                    paralellFileStream = new FileStream(paralellSafeFileHandle, FileAccess.ReadWrite);
+                    // The stream is opened for ReadWrite over a handle created for write access. Its
+                    // one-byte buffer sends each write to the port at once.
+                    paralellFileStream = new FileStream(paralellSafeFileHandle, FileAccess.ReadWrite, 1);
                     btnConnect.Text = "Desconectar";
                 }
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message);
+                    // The handle of a failed open is closed, so the next click opens again.
+                    if (paralellSafeFileHandle != null)
+                        paralellSafeFileHandle.Close();
                 }
             }
             else
@@ -966,8 +965,8 @@ namespace priroVel
                 setFontAlignmentParalellPrinter();
                 setFontEffectsParalellPrinter();
 
-                // Follows the same token rules as the serial command file. Tokens over three
-                // characters send the line as UTF-8 text, and empty lines get no feed.
+                // Follows the same token rules as the serial command file. A token that is not a
+                // hex byte sends the line as UTF-8 text, and empty lines get no feed.
                 StreamReader reader = new StreamReader(ofd.FileName);
 
                 while (reader.Peek() != -1)
@@ -978,17 +977,18 @@ namespace priroVel
                     {
                         List<byte> commandBytes = new List<byte>();
 
-                        foreach (string token in line.Split(new char[] { ' ' }))
+                        foreach (string token in line.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
                         {
                             // Si no es un byte hexadecimal se envía la línea como texto.
-                            if (token.ToString().Length > 3)
+                            if (token.ToString().Length > 3 || !byte.TryParse(token, System.Globalization.NumberStyles.HexNumber, null, out byte commandByte))
                             {
+                                commandBytes.Clear();
                                 byte[] lineBytes = Encoding.UTF8.GetBytes(line.ToString());
                                 paralellFileStream.Write(lineBytes, 0, lineBytes.Length);
                                 break;
                             }
 
-                            commandBytes.Add(byte.Parse(token, System.Globalization.NumberStyles.HexNumber));
+                            commandBytes.Add(commandByte);
                         }
 
                         if (commandBytes.ToArray().Length > 0)

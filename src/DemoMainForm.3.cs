@@ -84,12 +84,10 @@ namespace priroVel
                             {
                                 continue;
                             }
-                            if (item.ToString().Length < 3)
+                            // A short token that is not hex, such as "zz", is copied as text too.
+                            if (item.ToString().Length < 3 && int.TryParse(item.ToString(), System.Globalization.NumberStyles.HexNumber, null, out int hexValue))
                             {
-                                // int.Parse with HexNumber throws a FormatException on a short
-                                // token that is not hex, such as "zz". That exception leaves this
-                                // method before the file is closed.
-                                char c = Convert.ToChar(int.Parse(item.ToString(), System.Globalization.NumberStyles.HexNumber));
+                                char c = Convert.ToChar(hexValue);
                                 texto += c;
                             }
                             else
@@ -335,9 +333,9 @@ namespace priroVel
                         {
                             continue;
                         }
-                        if (item.ToString().Length < 3)
+                        if (item.ToString().Length < 3 && int.TryParse(item.ToString(), System.Globalization.NumberStyles.HexNumber, null, out int hexValue))
                         {
-                            char c = Convert.ToChar(int.Parse(item.ToString(), System.Globalization.NumberStyles.HexNumber));
+                            char c = Convert.ToChar(hexValue);
                             texto += c;
                         }
                         else
@@ -378,7 +376,7 @@ namespace priroVel
             }
             else if (rbtParallel.Checked)
             {
-                if (!paralellSafeFileHandle.IsClosed)
+                if (paralellSafeFileHandle != null && !paralellSafeFileHandle.IsClosed)
                 {
                     printViaParalellInterface(stringFromTextboxToPrint);
                 }
@@ -399,9 +397,8 @@ namespace priroVel
             }
             else if (rbtEthernet.Checked)
             {
-                // tcpClient is null until a connection has been attempted. This check needs
-                // OpenTCPIpPort to have run at least once.
-                if (tcpClient.Connected)
+                // tcpClient is null until a connection has been attempted.
+                if (tcpClient != null && tcpClient.Connected)
                 {
                     printViaEthernetInterface(stringFromTextboxToPrint);
                 }
@@ -419,7 +416,7 @@ namespace priroVel
             {
                 printFromFileSerialPrinter();
             }
-            else if (rbtParallel.Checked && !paralellSafeFileHandle.IsClosed)
+            else if (rbtParallel.Checked && paralellSafeFileHandle != null && !paralellSafeFileHandle.IsClosed)
             {
                 printFromFileParalellPrinter();
             }
@@ -427,7 +424,7 @@ namespace priroVel
             {
                 printFromFileUsbPrinter();
             }
-            else if (rbtEthernet.Checked && tcpClient.Connected)
+            else if (rbtEthernet.Checked && tcpClient != null && tcpClient.Connected)
             {
                 printFromFileEthernetPrinter();
             }
@@ -527,7 +524,7 @@ namespace priroVel
 
                 initializeSerialPrinter();
             }
-            else if (rbtParallel.Checked)
+            else if (rbtParallel.Checked && paralellSafeFileHandle != null && !paralellSafeFileHandle.IsClosed)
             {
                 foreach (bool widthMultiplicationFactor in new List<bool>() { false, true })
                 {
@@ -619,7 +616,7 @@ namespace priroVel
             }
             else if (rbtEthernet.Checked)
             {
-                if (tcpClient.Connected)
+                if (tcpClient != null && tcpClient.Connected)
                 {
                     foreach (bool widthMultiplicationFactor in new List<bool>() { false, true })
                     {
@@ -713,7 +710,7 @@ namespace priroVel
 
                 initializeSerialPrinter();
             }
-            else if (rbtParallel.Checked && !paralellSafeFileHandle.IsClosed)
+            else if (rbtParallel.Checked && paralellSafeFileHandle != null && !paralellSafeFileHandle.IsClosed)
             {
                 fontEffects[0x00] = false;
 
@@ -795,7 +792,7 @@ namespace priroVel
                     initializeUsbPrinter(printDialog.PrinterSettings);
                 }
             }
-            else if (rbtEthernet.Checked && tcpClient.Connected)
+            else if (rbtEthernet.Checked && tcpClient != null && tcpClient.Connected)
             {
                 fontEffects[0x00] = false;
 

@@ -116,9 +116,8 @@ namespace priroVel {
 
             m = 73;
             txbBarcodeText.MaxLength = 255;
-            // This upper casing is not reset by any other handler here, so typed text stays upper
-            // case after switching to another type.
-            txbBarcodeText.CharacterCasing = CharacterCasing.Upper;
+            // This handler also runs when Code 128 is unchecked, and then gives back normal casing.
+            txbBarcodeText.CharacterCasing = rbtBarcodeCODE128.Checked ? CharacterCasing.Upper : CharacterCasing.Normal;
 
             // Clearing before filling keeps repeated selections from stacking duplicate entries.
             cbxCharA.Items.Clear();

@@ -223,9 +223,9 @@ namespace priroVel
 										break;
 									case "C":
 										// Set C packs two digits per byte, so the count is pairs
-										// plus the 2 prefix bytes. For example, "123456" gives 3 +
-										// 2 = 5.
-										numberOf2D1DEncoded1D = Convert.ToByte((this.txbBarcodeText.Text.Length/2)+2);
+										// plus the 2 prefix bytes, an odd digit making a pair with
+										// its padding. For example, "12345" gives 3 + 2 = 5.
+										numberOf2D1DEncoded1D = Convert.ToByte(((this.txbBarcodeText.Text.Length+1)/2)+2);
 										// Set C needs an even digit count. An odd count gets a
 										// leading "0", and the text box itself is modified.
 										if (this.txbBarcodeText.Text.Length % 2 != 0)
@@ -392,7 +392,7 @@ namespace priroVel
 					// The parallel branch mirrors the serial one byte for byte, but writes to the
 					// file stream. Changes to one branch usually need the same change in the
 					// other.
-					if (this.rbtParallel.Checked && !this.paralellSafeFileHandle.IsClosed)
+					if (this.rbtParallel.Checked && this.paralellSafeFileHandle != null && !this.paralellSafeFileHandle.IsClosed)
 					{
 						//Operaciones de impresion paralelo
 						initializeParalellPrinter();
@@ -533,9 +533,10 @@ namespace priroVel
 											tmpCode128Data = Encoding.UTF8.GetBytes(this.txbBarcodeText.Text);
 											break;
 										case "C":
-											// The set C count is taken before padding. For
-											// example, "12345" gives 5/2 + 2 = 4.
-											numberOf2D1DEncoded1D = Convert.ToByte((this.txbBarcodeText.Text.Length/2)+2);
+											// The set C count is taken before padding, so an odd
+											// digit counts as a pair. For example, "12345" gives
+											// 3 + 2 = 5.
+											numberOf2D1DEncoded1D = Convert.ToByte(((this.txbBarcodeText.Text.Length+1)/2)+2);
 											if (this.txbBarcodeText.Text.Length % 2 != 0)
 												this.txbBarcodeText.Text = "0"+this.txbBarcodeText.Text;
 											tmpCode128Data = StringToByteArray(this.txbBarcodeText.Text);
@@ -694,8 +695,8 @@ namespace priroVel
 									// write that follows.
 									initializeUsbPrinter(pd.PrinterSettings);
 									
-									//Change Position
-									RawPrinterHelper.SendStringToPrinter(pd.PrinterSettings.PrinterName, Convert.ToChar(29).ToString()+Convert.ToChar(72)+Convert.ToChar(int.Parse(this.cbxPosition.SelectedIndex.ToString())));
+									//Change Position (as on serial, no selection falls back to 2)
+									RawPrinterHelper.SendStringToPrinter(pd.PrinterSettings.PrinterName, Convert.ToChar(29).ToString()+Convert.ToChar(72)+Convert.ToChar(this.cbxPosition.SelectedIndex < 0 ? 2 : this.cbxPosition.SelectedIndex));
 									
 									//Change Font Type
 									RawPrinterHelper.SendStringToPrinter(pd.PrinterSettings.PrinterName, Convert.ToChar(29).ToString()+Convert.ToChar(102)+Convert.ToChar(this.barcodeFontType));
@@ -771,14 +772,13 @@ namespace priroVel
 									{
 										//Store Data
 										byte pL = 0;
-										// In this branch only pL is derived. The low byte comes
-										// from Convert.ToChar(length + 3), so the length must stay
-										// below the character range that becomes a single byte.
+										// pL here is the high byte of length + 3; the low byte is
+										// (length + 3) % 256.
 										if ((this.txbBarcodeText.Text.Length + 3) > 255)
 										{
 											pL = 1;
 										}
-										RawPrinterHelper.SendStringToPrinter(pd.PrinterSettings.PrinterName, string.Concat(new String[]{Convert.ToChar(29).ToString(), Convert.ToChar(40).ToString(), Convert.ToChar(107).ToString(), Convert.ToChar(@barCode.Length + 3).ToString(), Convert.ToChar(pL).ToString(), Convert.ToChar(49).ToString(), Convert.ToChar(80).ToString(), Convert.ToChar(48).ToString(),@barCode}));
+										RawPrinterHelper.SendStringToPrinter(pd.PrinterSettings.PrinterName, string.Concat(new String[]{Convert.ToChar(29).ToString(), Convert.ToChar(40).ToString(), Convert.ToChar(107).ToString(), Convert.ToChar((@barCode.Length + 3) % 256).ToString(), Convert.ToChar(pL).ToString(), Convert.ToChar(49).ToString(), Convert.ToChar(80).ToString(), Convert.ToChar(48).ToString(),@barCode}));
 										
 										
 										//Change Error Correction Level
@@ -810,7 +810,7 @@ namespace priroVel
 										{
 											pL = 1;
 										}
-										RawPrinterHelper.SendStringToPrinter(pd.PrinterSettings.PrinterName, string.Concat(new String[]{Convert.ToChar(29).ToString(), Convert.ToChar(40).ToString(), Convert.ToChar(107).ToString(), Convert.ToChar(@barCode.Length + 3).ToString(), Convert.ToChar(pL).ToString(), Convert.ToChar(48).ToString(), Convert.ToChar(80).ToString(), Convert.ToChar(48).ToString(),@barCode}));
+										RawPrinterHelper.SendStringToPrinter(pd.PrinterSettings.PrinterName, string.Concat(new String[]{Convert.ToChar(29).ToString(), Convert.ToChar(40).ToString(), Convert.ToChar(107).ToString(), Convert.ToChar((@barCode.Length + 3) % 256).ToString(), Convert.ToChar(pL).ToString(), Convert.ToChar(48).ToString(), Convert.ToChar(80).ToString(), Convert.ToChar(48).ToString(),@barCode}));
 										
 										
 										//Change Columns Number
@@ -848,7 +848,7 @@ namespace priroVel
 						else
 						{
 							//Para Ethernet
-							if (this.rbtEthernet.Checked && this.tcpClient.Connected)
+							if (this.rbtEthernet.Checked && this.tcpClient != null && this.tcpClient.Connected)
 							{
 								// The network path also leaves out UPCE, the same as USB.
 								if (this.rbtBarcodeUPCA.Checked || 
@@ -864,8 +864,8 @@ namespace priroVel
 									// ethernetStreamWriter, which sends each char 0 to 255 as
 									// that one byte.
 									initializeEthernetPrinter();
-									//Change Position
-									this.ethernetStreamWriter.Write(Convert.ToChar(29).ToString()+Convert.ToChar(72)+Convert.ToChar(int.Parse(this.cbxPosition.SelectedIndex.ToString())));
+									//Change Position (as on serial, no selection falls back to 2)
+									this.ethernetStreamWriter.Write(Convert.ToChar(29).ToString()+Convert.ToChar(72)+Convert.ToChar(this.cbxPosition.SelectedIndex < 0 ? 2 : this.cbxPosition.SelectedIndex));
 									
 									//Change Font Type
 									this.ethernetStreamWriter.Write(Convert.ToChar(29).ToString()+Convert.ToChar(102)+Convert.ToChar(this.barcodeFontType));

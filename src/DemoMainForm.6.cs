@@ -21,20 +21,17 @@ namespace priroVel
         {
             if (txbHexCommands.Text.Length > 0)
             {
-                // Splitting on both spaces and commas is only used by the USB and network paths;
-                // the serial and parallel paths go through GetBytesArrayFromString, which splits
-                // on spaces only.
-                string[] commandEntered = txbHexCommands.Text.Split(' ', ',');
+                // Every path splits on spaces and commas and skips empty tokens; the serial and
+                // parallel paths go through GetBytesArrayFromString.
+                string[] commandEntered = txbHexCommands.Text.Split(new char[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries);
                 string CommandsToPrint = string.Empty;
 
                 if (rbtSerial.Checked && serialPort.IsOpen)
                 {
-                    // Every token must be a hex byte; an empty token from a double space or a
-                    // trailing space makes byte.Parse throw.
                     serialPort.Write(GetBytesArrayFromString(txbHexCommands.Text.ToString()), 0, GetBytesArrayFromString(txbHexCommands.Text.ToString()).Length);
                     cutPaperSerialPrinter(chxCutPapper.Checked);
                 }
-                else if (rbtParallel.Checked && !paralellSafeFileHandle.IsClosed)
+                else if (rbtParallel.Checked && paralellSafeFileHandle != null && !paralellSafeFileHandle.IsClosed)
                 {
                     paralellFileStream.Write(GetBytesArrayFromString(txbHexCommands.Text.ToString()), 0, GetBytesArrayFromString(txbHexCommands.Text.ToString()).Length);
                     cutPaperParalellPrinter(chxCutPapper.Checked);
@@ -58,7 +55,7 @@ namespace priroVel
                         cutPaperUsbPrinter(pd.PrinterSettings, chxCutPapper.Checked);
                     }
                 }
-                else if (rbtEthernet.Checked && tcpClient.Connected)
+                else if (rbtEthernet.Checked && tcpClient != null && tcpClient.Connected)
                 {
                     foreach (string item in commandEntered)
                     {
@@ -82,11 +79,11 @@ namespace priroVel
 
             if (rbtSerial.Checked && serialPort.IsOpen)
                 printCommandsFromFileSerialPrinter();
-            else if (rbtParallel.Checked && !paralellSafeFileHandle.IsClosed)
+            else if (rbtParallel.Checked && paralellSafeFileHandle != null && !paralellSafeFileHandle.IsClosed)
                 printCommandsFromFileParalellPrinter();
             else if (rbtUsb.Checked)
                 printCommandsFromFileUsbPrinter();
-            else if (rbtEthernet.Checked && tcpClient.Connected)
+            else if (rbtEthernet.Checked && tcpClient != null && tcpClient.Connected)
                 printCommandsFromFileEthernetPrinter();
         }
 
@@ -96,11 +93,11 @@ namespace priroVel
             
             if (rbtSerial.Checked && serialPort.IsOpen)
                 printFromFileSerialPrinter();
-            else if (rbtParallel.Checked && !paralellSafeFileHandle.IsClosed)
+            else if (rbtParallel.Checked && paralellSafeFileHandle != null && !paralellSafeFileHandle.IsClosed)
                 printFromFileParalellPrinter();
             else if (rbtUsb.Checked)
                 printFromFileUsbPrinter();
-            else if (rbtEthernet.Checked && tcpClient.Connected)
+            else if (rbtEthernet.Checked && tcpClient != null && tcpClient.Connected)
                 printFromFileEthernetPrinter();
         }
 
@@ -110,11 +107,11 @@ namespace priroVel
 
             if (rbtSerial.Checked && serialPort.IsOpen)
                 printCommandsFromFileSerialPrinter();
-            else if (rbtParallel.Checked && !paralellSafeFileHandle.IsClosed)
+            else if (rbtParallel.Checked && paralellSafeFileHandle != null && !paralellSafeFileHandle.IsClosed)
                 printCommandsFromFileParalellPrinter();
             else if (rbtUsb.Checked)
                 printCommandsFromFileUsbPrinter();
-            else if (rbtEthernet.Checked && tcpClient.Connected)
+            else if (rbtEthernet.Checked && tcpClient != null && tcpClient.Connected)
                 printCommandsFromFileEthernetPrinter();
         }
 
@@ -290,13 +287,16 @@ namespace priroVel
 
             var hPrinter = new IntPtr(0);
 
-            // Any failure before WritePrinter throws, leaving the printer handle and the unmanaged
-            // buffer as they are at that point.
+            // Any failure before WritePrinter throws, after closing what is open at that point.
             if (!NativeMethods.OpenPrinter(printerName.Normalize(), out hPrinter, IntPtr.Zero))
                 throw new Win32Exception();
 
             if (!NativeMethods.StartDocPrinter(hPrinter, 1, req))
-                throw new Win32Exception();
+            {
+                var error = new Win32Exception();
+                NativeMethods.ClosePrinter(hPrinter);
+                throw error;
+            }
 
             var bytes = document;
             // WritePrinter takes an unmanaged pointer, so the document is copied into CoTaskMem
@@ -314,7 +314,11 @@ namespace priroVel
             }
             else
             {
-                throw new Win32Exception();
+                var error = new Win32Exception();
+                Marshal.FreeCoTaskMem(unmanagedBytes);
+                NativeMethods.EndDocPrinter(hPrinter);
+                NativeMethods.ClosePrinter(hPrinter);
+                throw error;
             }
 
             Marshal.FreeCoTaskMem(unmanagedBytes);
@@ -478,8 +482,8 @@ namespace priroVel
             string hex = text0;
             List<byte> arr = new List<byte>();
 
-            // Items outside 00..FF or empty items throw; there is no validation before parsing.
-            foreach (string item in hex.Split(' '))
+            // Items outside 00..FF throw; there is no validation before parsing.
+            foreach (string item in hex.Split(new char[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 arr.Add(byte.Parse(item, System.Globalization.NumberStyles.HexNumber));
             }
@@ -503,7 +507,7 @@ namespace priroVel
                 else
                     MessageBox.Show("Función no disponible para este modelo. Esta se incluye en la prueba de códigos de barra.");
             }
-            else if (rbtParallel.Checked && !paralellSafeFileHandle.IsClosed)
+            else if (rbtParallel.Checked && paralellSafeFileHandle != null && !paralellSafeFileHandle.IsClosed)
             {
                 if (rbtCYTAVIA80.Checked)
                     paralellFileStream.Write(new byte[] { 29, 40, 65, 2, 0, 0, 2 }, 0, 7);
@@ -519,7 +523,7 @@ namespace priroVel
                     Convert.ToChar(2).ToString());
                 }
             }
-            else if (rbtEthernet.Checked && tcpClient.Connected)
+            else if (rbtEthernet.Checked && tcpClient != null && tcpClient.Connected)
             {
                 ethernetStreamWriter.Write(Convert.ToChar(29).ToString() + Convert.ToChar(40).ToString() +
                 Convert.ToChar(65).ToString() + Convert.ToChar(2).ToString() + Convert.ToChar(0).ToString() + Convert.ToChar(0).ToString() +

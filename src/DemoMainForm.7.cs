@@ -153,7 +153,7 @@ namespace priroVel
 			}
 
 			//IMPRIMIR PORT PARALELO 
-			else if (rbtParallel.Checked && !paralellSafeFileHandle.IsClosed)
+			else if (rbtParallel.Checked && paralellSafeFileHandle != null && !paralellSafeFileHandle.IsClosed)
 			{
 				// This branch runs only when a parallel handle is open and not closed. All of its
 				// output goes through paralellFileStream.
@@ -363,7 +363,7 @@ namespace priroVel
 				};
 			}
 			//IMPRIMIR PORT ETHERNET
-			else if (rbtEthernet.Checked && tcpClient.Connected)
+			else if (rbtEthernet.Checked && tcpClient != null && tcpClient.Connected)
 			{
 				// Text goes through a buffered writer. Nothing is guaranteed to reach the printer
 				// until the Flush at the end.
@@ -572,7 +572,7 @@ namespace priroVel
 				printLineFeedSerialPrinter(1);
 				cutPaperSerialPrinter(chxCutPapper.Checked);
 			}
-			else if (rbtParallel.Checked && !paralellSafeFileHandle.IsClosed)
+			else if (rbtParallel.Checked && paralellSafeFileHandle != null && !paralellSafeFileHandle.IsClosed)
 			{
 				paralellFileStream.Write(document, 0, document.Length);
 				printLineFeedParalellPrinter(1);
@@ -590,7 +590,7 @@ namespace priroVel
 					cutPaperUsbPrinter(printD.PrinterSettings, chxCutPapper.Checked);
 				}
 			}
-			else if (rbtEthernet.Checked && tcpClient.Connected)
+			else if (rbtEthernet.Checked && tcpClient != null && tcpClient.Connected)
 			{
 				// The writer is flushed after every job, so the raw bytes go out in order.
 				ethernetStreamWriter.BaseStream.Write(document, 0, document.Length);

@@ -147,6 +147,12 @@ namespace priroVel.Tests
                 Assert.Equal(
                     Hex(ESC, '@', GS, 'H', 2, GS, 'f', 0, GS, 'h', 5, GS, 'w', 3, GS, 'k', 67, 13, "4006381333931", LF, LF),
                     Hex(demo.OnLan(() => demo.Click("btnPrintCodeBar"))));
+                // No position chosen (as after typing over it) prints below, as on serial. The bound
+                // box keeps -1 only when it is set twice.
+                demo.Get<ComboBox>("cbxPosition").SelectedIndex = -1;
+                demo.Get<ComboBox>("cbxPosition").SelectedIndex = -1;
+                Assert.Contains(Hex(GS, 'H', 2), Hex(demo.OnUsb(() => demo.Click("btnPrintCodeBar"))));
+                Assert.Contains(Hex(GS, 'H', 2), Hex(demo.OnLan(() => demo.Click("btnPrintCodeBar"))));
             });
         }
 

@@ -116,14 +116,19 @@ namespace priroVel.Tests
                 Assert.Equal("", demo.Get<TextBox>("txbBarcodeText").Text);
                 demo.Get<TextBox>("txbBarcodeText").Text = "12345";
                 Assert.Equal(
-                    Hex(ESC, '@', GS, 'h', 5, GS, 'f', 48, GS, 'H', 2, GS, 'w', 3, GS, 'k', 73, 4, '{', 'C', 0x01, 0x23, 0x45, LF),
+                    Hex(ESC, '@', GS, 'h', 5, GS, 'f', 48, GS, 'H', 2, GS, 'w', 3, GS, 'k', 73, 5, '{', 'C', 0x01, 0x23, 0x45, LF),
                     Hex(demo.OnSerial(() => demo.Click("btnPrintCodeBar"))));
                 Assert.Equal("012345", demo.Get<TextBox>("txbBarcodeText").Text);
+                demo.Get<TextBox>("txbBarcodeText").Text = "123";
+                Assert.Contains(Hex(GS, 'k', 73, 4, '{', 'C', 0x01, 0x23, LF), Hex(demo.OnParallel(() => demo.Click("btnPrintCodeBar"))));
                 // USB and LAN send the padded digits as text: the count 6 covers "{C0123".
                 demo.Get<TextBox>("txbBarcodeText").Text = "123";
                 Assert.Contains(Hex(GS, 'k', 73, 6, "{C0123", LF), Hex(demo.OnUsb(() => demo.Click("btnPrintCodeBar"))));
                 demo.Get<TextBox>("txbBarcodeText").Text = "123";
                 Assert.Contains(Hex(GS, 'k', 73, 6, "{C0123", LF), Hex(demo.OnLan(() => demo.Click("btnPrintCodeBar"))));
+                // Only Code 128 types upper case.
+                demo.Check("rbtBarcodeQRCODE");
+                Assert.Equal(CharacterCasing.Normal, demo.Get<TextBox>("txbBarcodeText").CharacterCasing);
             });
         }
 
@@ -225,19 +230,22 @@ namespace priroVel.Tests
         }
 
         [Fact]
-        public void SerialParsesSpaceSeparatedHexAndCommandFiles()
+        public void SerialAndParallelParseHexAndCommandFiles()
         {
             Demo.Run(demo =>
             {
-                demo.Get<TextBox>("txbHexCommands").Text = "1B 40 0A";
-                demo.FileToOpen = TempFile(".txt", "1B 40\nHola mundo\n\n1b 61 01\n");
-                Assert.Equal(
-                    Hex(ESC, '@', LF, ESC, 'a', 0, ESC, '!', 0, ESC, '@', LF, "Hola mundo", LF, ESC, 'a', 1, LF),
-                    Hex(demo.OnSerial(() =>
-                    {
-                        demo.Click("btnSendCommand");
-                        demo.Click("enviarArchivoDeComandosToolStripMenuItem");
-                    })));
+                demo.Get<TextBox>("txbHexCommands").Text = "1B,40 0A ";
+                // Repeated spaces separate as one; a line with a token that is not a hex byte is text.
+                demo.FileToOpen = TempFile(".txt", "1B 40\nHola mundo\n\n1b  61 01\n100 pesos\n");
+                string expected = Hex(ESC, '@', LF, ESC, 'a', 0, ESC, '!', 0, ESC, '@', LF, "Hola mundo", LF, ESC, 'a', 1, LF, "100 pesos", LF);
+                Action send = () =>
+                {
+                    demo.Click("btnSendCommand");
+                    demo.Click("enviarArchivoDeComandosToolStripMenuItem");
+                };
+                Assert.Equal(expected, Hex(demo.OnSerial(send)));
+                Assert.Equal(expected, Hex(demo.OnParallel(send)));
+                Assert.StartsWith(Hex(ESC, '@', LF), Hex(demo.OnUsb(() => demo.Click("btnSendCommand"))));
             });
         }
 
@@ -280,11 +288,20 @@ namespace priroVel.Tests
                 demo.Click("btnPrintText");
                 demo.Get<ComboBox>("cbxCOMPorts").SelectedIndex = -1;
                 demo.Click("btnConnect");
+                // Parallel and LAN before their first Conectar.
+                foreach (string link in new[] { "rbtParallel", "rbtEthernet" })
+                {
+                    demo.Check(link);
+                    demo.Click("btnPrintText");
+                    demo.Click("btnFontEffectsTestPage");
+                    demo.Click("inicializarImpresoraToolStripMenuItem");
+                }
                 Assert.Equal(new[]
                 {
                     "No necesita aperurar puerto, seleccione la impresora cuando se le indique.",
                     "El puerto está cerrado",
-                    "Debe seleccionar un puerto antes de continuar."
+                    "Debe seleccionar un puerto antes de continuar.",
+                    "El puerto está cerrado"
                 }, demo.Messages);
                 Assert.Equal("Conectar", demo.Get<Button>("btnConnect").Text);
             });
@@ -308,6 +325,9 @@ namespace priroVel.Tests
                 }
                 Assert.Single(demo.Messages);
                 Assert.Equal("Conectar", demo.Get<Button>("btnConnect").Text);
+                demo.Click("btnConnect");
+                Assert.Equal("Desconectar", demo.Get<Button>("btnConnect").Text);
+                demo.Click("btnConnect");
             });
         }
 
