@@ -482,21 +482,21 @@ namespace priroVel
             // from defaults and shows only its own combination.
             if (rbtSerial.Checked && serialPort.IsOpen)
             {
-                foreach (bool widthMultiplicationFactor in new List<bool>() { false, true })
+                foreach (bool isFontB in new List<bool>() { false, true })
                 {
-                    fontEffects[0x00] = widthMultiplicationFactor;
+                    fontEffects[0x00] = isFontB;
 
-                    foreach (bool heightMultiplicationFactor in new List<bool>() { false, true })
+                    foreach (bool isDoubleWidth in new List<bool>() { false, true })
                     {
-                        fontEffects[0x05] = heightMultiplicationFactor;
+                        fontEffects[0x05] = isDoubleWidth;
 
-                        foreach (bool isBold in new List<bool>() { false, true })
+                        foreach (bool isDoubleHeight in new List<bool>() { false, true })
                         {
-                            fontEffects[0x04] = isBold;
+                            fontEffects[0x04] = isDoubleHeight;
 
-                            foreach (bool isItalics in new List<bool>() { false, true })
+                            foreach (bool isEmphasized in new List<bool>() { false, true })
                             {
-                                fontEffects[0x03] = isItalics;
+                                fontEffects[0x03] = isEmphasized;
 
                                 foreach (bool isUnderlined in new List<bool>() { false, true })
                                 {
@@ -526,21 +526,21 @@ namespace priroVel
             }
             else if (rbtParallel.Checked && paralellSafeFileHandle != null && !paralellSafeFileHandle.IsClosed)
             {
-                foreach (bool widthMultiplicationFactor in new List<bool>() { false, true })
+                foreach (bool isFontB in new List<bool>() { false, true })
                 {
-                    fontEffects[0x00] = widthMultiplicationFactor;
+                    fontEffects[0x00] = isFontB;
 
-                    foreach (bool heightMultiplicationFactor in new List<bool>() { false, true })
+                    foreach (bool isDoubleWidth in new List<bool>() { false, true })
                     {
-                        fontEffects[0x05] = heightMultiplicationFactor;
+                        fontEffects[0x05] = isDoubleWidth;
 
-                        foreach (bool isBold in new List<bool>() { false, true })
+                        foreach (bool isDoubleHeight in new List<bool>() { false, true })
                         {
-                            fontEffects[0x04] = isBold;
+                            fontEffects[0x04] = isDoubleHeight;
 
-                            foreach (bool isItalics in new List<bool>() { false, true })
+                            foreach (bool isEmphasized in new List<bool>() { false, true })
                             {
-                                fontEffects[0x03] = isItalics;
+                                fontEffects[0x03] = isEmphasized;
 
                                 foreach (bool isUnderlined in new List<bool>() { false, true })
                                 {
@@ -575,21 +575,21 @@ namespace priroVel
 
                 if (printDialog.ShowDialog() == DialogResult.OK)
                 {
-                    foreach (bool widthMultiplicationFactor in new List<bool>() { false, true })
+                    foreach (bool isFontB in new List<bool>() { false, true })
                     {
-                        fontEffects[0x00] = widthMultiplicationFactor;
+                        fontEffects[0x00] = isFontB;
 
-                        foreach (bool heightMultiplicationFactor in new List<bool>() { false, true })
+                        foreach (bool isDoubleWidth in new List<bool>() { false, true })
                         {
-                            fontEffects[0x05] = heightMultiplicationFactor;
+                            fontEffects[0x05] = isDoubleWidth;
 
-                            foreach (bool isBold in new List<bool>() { false, true })
+                            foreach (bool isDoubleHeight in new List<bool>() { false, true })
                             {
-                                fontEffects[0x04] = isBold;
+                                fontEffects[0x04] = isDoubleHeight;
 
-                                foreach (bool isItalics in new List<bool>() { false, true })
+                                foreach (bool isEmphasized in new List<bool>() { false, true })
                                 {
-                                    fontEffects[0x03] = isItalics;
+                                    fontEffects[0x03] = isEmphasized;
 
                                     foreach (bool isUnderlined in new List<bool>() { false, true })
                                     {
@@ -618,21 +618,21 @@ namespace priroVel
             {
                 if (tcpClient != null && tcpClient.Connected)
                 {
-                    foreach (bool widthMultiplicationFactor in new List<bool>() { false, true })
+                    foreach (bool isFontB in new List<bool>() { false, true })
                     {
-                        fontEffects[0x00] = widthMultiplicationFactor;
+                        fontEffects[0x00] = isFontB;
 
-                        foreach (bool heightMultiplicationFactor in new List<bool>() { false, true })
+                        foreach (bool isDoubleWidth in new List<bool>() { false, true })
                         {
-                            fontEffects[0x05] = heightMultiplicationFactor;
+                            fontEffects[0x05] = isDoubleWidth;
 
-                            foreach (bool isBold in new List<bool>() { false, true })
+                            foreach (bool isDoubleHeight in new List<bool>() { false, true })
                             {
-                                fontEffects[0x04] = isBold;
+                                fontEffects[0x04] = isDoubleHeight;
 
-                                foreach (bool isItalics in new List<bool>() { false, true })
+                                foreach (bool isEmphasized in new List<bool>() { false, true })
                                 {
-                                    fontEffects[0x03] = isItalics;
+                                    fontEffects[0x03] = isEmphasized;
 
                                     foreach (bool isUnderlined in new List<bool>() { false, true })
                                     {
@@ -677,16 +677,16 @@ namespace priroVel
             {
                 fontEffects[0x00] = false;
 
-                foreach (bool heightMultiplicationFactor in new List<bool>() { false, true })
+                foreach (bool isDoubleWidth in new List<bool>() { false, true })
                 {
-                    fontEffects[0x05] = heightMultiplicationFactor;
+                    fontEffects[0x05] = isDoubleWidth;
 
-                    foreach (bool isBold in new List<bool>() { false, true })
+                    foreach (bool isDoubleHeight in new List<bool>() { false, true })
                     {
-                        fontEffects[0x04] = isBold;
-                        foreach (bool isItalics in new List<bool>() { false, true })
+                        fontEffects[0x04] = isDoubleHeight;
+                        foreach (bool isEmphasized in new List<bool>() { false, true })
                         {
-                            fontEffects[0x03] = isItalics;
+                            fontEffects[0x03] = isEmphasized;
                             foreach (bool isUnderlined in new List<bool>() { false, true })
                             {
                                 initializeSerialPrinter();
@@ -714,17 +714,17 @@ namespace priroVel
             {
                 fontEffects[0x00] = false;
 
-                foreach (bool heightMultiplicationFactor in new List<bool>() { false, true })
+                foreach (bool isDoubleWidth in new List<bool>() { false, true })
                 {
-                    fontEffects[0x05] = heightMultiplicationFactor;
+                    fontEffects[0x05] = isDoubleWidth;
 
-                    foreach (bool isBold in new List<bool>() { false, true })
+                    foreach (bool isDoubleHeight in new List<bool>() { false, true })
                     {
-                        fontEffects[0x04] = isBold;
+                        fontEffects[0x04] = isDoubleHeight;
 
-                        foreach (bool isItalics in new List<bool>() { false, true })
+                        foreach (bool isEmphasized in new List<bool>() { false, true })
                         {
-                            fontEffects[0x03] = isItalics;
+                            fontEffects[0x03] = isEmphasized;
 
                             foreach (bool isUnderlined in new List<bool>() { false, true })
                             {
@@ -757,17 +757,17 @@ namespace priroVel
                 {
                     fontEffects[0x00] = false;
 
-                    foreach (bool heightMultiplicationFactor in new List<bool>() { false, true })
+                    foreach (bool isDoubleWidth in new List<bool>() { false, true })
                     {
-                        fontEffects[0x05] = heightMultiplicationFactor;
+                        fontEffects[0x05] = isDoubleWidth;
 
-                        foreach (bool isBold in new List<bool>() { false, true })
+                        foreach (bool isDoubleHeight in new List<bool>() { false, true })
                         {
-                            fontEffects[0x04] = isBold;
+                            fontEffects[0x04] = isDoubleHeight;
 
-                            foreach (bool isItalics in new List<bool>() { false, true })
+                            foreach (bool isEmphasized in new List<bool>() { false, true })
                             {
-                                fontEffects[0x03] = isItalics;
+                                fontEffects[0x03] = isEmphasized;
 
                                 foreach (bool isUnderlined in new List<bool>() { false, true })
                                 {
@@ -796,17 +796,17 @@ namespace priroVel
             {
                 fontEffects[0x00] = false;
 
-                foreach (bool heightMultiplicationFactor in new List<bool>() { false, true })
+                foreach (bool isDoubleWidth in new List<bool>() { false, true })
                 {
-                    fontEffects[0x05] = heightMultiplicationFactor;
+                    fontEffects[0x05] = isDoubleWidth;
 
-                    foreach (bool isBold in new List<bool>() { false, true })
+                    foreach (bool isDoubleHeight in new List<bool>() { false, true })
                     {
-                        fontEffects[0x04] = isBold;
+                        fontEffects[0x04] = isDoubleHeight;
 
-                        foreach (bool isItalics in new List<bool>() { false, true })
+                        foreach (bool isEmphasized in new List<bool>() { false, true })
                         {
-                            fontEffects[0x03] = isItalics;
+                            fontEffects[0x03] = isEmphasized;
 
                             foreach (bool isUnderlined in new List<bool>() { false, true })
                             {
