@@ -41,7 +41,7 @@ namespace priroVel
 					// This is the length byte for symbologies whose print command carries an
 					// explicit count. Codabar and Code128 overwrite it below because they add two
 					// extra characters.
-					byte numberOf2D1DEncoded1D = (byte)Convert.ToInt32(this.codeLength.ToString());
+					byte dataLength = (byte)Convert.ToInt32(this.codeLength.ToString());
 					// These one-dimensional symbologies share the height, font, position and width
 					// setup. QR and PDF417 are handled in the else branch.
 					if (rbtBarcodeUPCA.Checked || 
@@ -161,7 +161,7 @@ namespace priroVel
 							
 							// The 4-byte form carries the length byte, and the printer reads
 							// exactly that many data bytes that follow.
-							this.serialPort.Write(new byte[]{(byte)29, (byte)107, (byte)69, numberOf2D1DEncoded1D},0,4);
+							this.serialPort.Write(new byte[]{(byte)29, (byte)107, (byte)69, dataLength},0,4);
 							
 							this.serialPort.Write(Encoding.UTF8.GetBytes(this.txbBarcodeText.Text),0,this.txbBarcodeText.Text.Length);
 							printLineFeedSerialPrinter(1);
@@ -170,7 +170,7 @@ namespace priroVel
 						
 						if (this.rbtBarcodeCODE93.Checked)
 						{  
-							this.serialPort.Write(new byte[]{(byte)29, (byte)107, (byte)72, numberOf2D1DEncoded1D},0,4);
+							this.serialPort.Write(new byte[]{(byte)29, (byte)107, (byte)72, dataLength},0,4);
 							
 							this.serialPort.Write(Encoding.UTF8.GetBytes(this.txbBarcodeText.Text),0,this.txbBarcodeText.Text.Length);
 							printLineFeedSerialPrinter(1);
@@ -181,9 +181,9 @@ namespace priroVel
 							
 							// Codabar wraps the text in a start character and a stop character, so
 							// the count is the text length plus 2. For example, "1234" gives 6.
-							numberOf2D1DEncoded1D = (byte)Convert.ToInt32((this.codeLength+2).ToString());
+							dataLength = (byte)Convert.ToInt32((this.codeLength+2).ToString());
 							
-							this.serialPort.Write(new byte[]{(byte)29, (byte)107, (byte)71, numberOf2D1DEncoded1D},0,4);
+							this.serialPort.Write(new byte[]{(byte)29, (byte)107, (byte)71, dataLength},0,4);
 							
 							// This assumes cbxCharA and cbxCharB each hold exactly one character.
 							// The write length is the text length plus 2.
@@ -194,7 +194,7 @@ namespace priroVel
 						
 						if (this.rbtBarcodeITF.Checked)
 						{
-							this.serialPort.Write(new byte[]{(byte)29, (byte)107, (byte)70, numberOf2D1DEncoded1D},0,4);
+							this.serialPort.Write(new byte[]{(byte)29, (byte)107, (byte)70, dataLength},0,4);
 							
 							this.serialPort.Write(Encoding.UTF8.GetBytes(this.txbBarcodeText.Text),0,this.txbBarcodeText.Text.Length);
 							printLineFeedSerialPrinter(1);
@@ -204,7 +204,7 @@ namespace priroVel
 						// prefix plus the data.
 						if (this.rbtBarcodeCODE128.Checked)
 						{
-							numberOf2D1DEncoded1D = (byte)Convert.ToInt32((this.codeLength+2).ToString());
+							dataLength = (byte)Convert.ToInt32((this.codeLength+2).ToString());
 							// This placeholder is replaced in every case except default. In the
 							// default case, only the header is followed by a zero-filled buffer.
 							byte[] tmpCode128Data = new byte[this.txbBarcodeText.Text.Length];
@@ -225,7 +225,7 @@ namespace priroVel
 										// Set C packs two digits per byte, so the count is pairs
 										// plus the 2 prefix bytes, an odd digit making a pair with
 										// its padding. For example, "12345" gives 3 + 2 = 5.
-										numberOf2D1DEncoded1D = Convert.ToByte(((this.txbBarcodeText.Text.Length+1)/2)+2);
+										dataLength = Convert.ToByte(((this.txbBarcodeText.Text.Length+1)/2)+2);
 										// Set C needs an even digit count. An odd count gets a
 										// leading "0", and the text box itself is modified.
 										if (this.txbBarcodeText.Text.Length % 2 != 0)
@@ -240,7 +240,7 @@ namespace priroVel
 								
 							// Byte 123 is "{". Together with the first character of cbxCharA, it
 							// forms the code set prefix counted in the length byte.
-							this.serialPort.Write(new byte[]{(byte)29, (byte)107, (byte)73, numberOf2D1DEncoded1D, (byte)123, Encoding.ASCII.GetBytes(this.cbxCharA.Text)[0]},0,6);
+							this.serialPort.Write(new byte[]{(byte)29, (byte)107, (byte)73, dataLength, (byte)123, Encoding.ASCII.GetBytes(this.cbxCharA.Text)[0]},0,6);
 								
 							this.serialPort.Write(tmpCode128Data,0,tmpCode128Data.Length);
 							printLineFeedSerialPrinter(1);
@@ -260,27 +260,27 @@ namespace priroVel
 						{
 							
 								//Store Data
-								byte pL = 0;
+								byte pH = 0;
 								// The stored block length is the text plus 3 header bytes, split
 								// into a low byte and a high byte. For example, 10 characters give
 								// 13 with high byte 0, and 300 characters give 303, which is low
 								// 47 and high 1.
 								if ((this.txbBarcodeText.Text.Length + 3) > 255)
 								{
-									pL = 1;
+									pH = 1;
 								}
 								// The byte cast keeps only the low 8 bits of length + 3. The high
-								// part is carried separately in pL.
-								byte pLBarcode = (byte)(Convert.ToInt32(this.txbBarcodeText.Text.Length) + 3);
+								// part is carried separately in pH.
+								byte pL = (byte)(Convert.ToInt32(this.txbBarcodeText.Text.Length) + 3);
 															
 								// The QR sequence must be sent in this order: store the data, set
 								// the error level, set the size, then print. Print uses whatever
 								// parameters are set at that moment.
 								this.serialPort.Write(new byte[]{(byte)29, (byte)40, (byte)107},0,3);
-								this.serialPort.Write(new byte[]{pLBarcode},0,1);
+								this.serialPort.Write(new byte[]{pL},0,1);
 								// After the length come the function bytes that select QR (49) and
 								// store-data (80 48). The stored text follows immediately.
-								this.serialPort.Write(new byte[]{pL, (byte)49, (byte)80, (byte)48},0,4);
+								this.serialPort.Write(new byte[]{pH, (byte)49, (byte)80, (byte)48},0,4);
 								this.serialPort.Write(Encoding.UTF8.GetBytes(this.txbBarcodeText.Text),0,this.txbBarcodeText.Text.Length);
 								
 								
@@ -319,18 +319,18 @@ namespace priroVel
 						if (this.rbtCYTAVIA80.Checked)
 						{
 							//Store Data
-							byte pL = 0;
+							byte pH = 0;
 							if ((this.txbBarcodeText.Text.Length + 3) > 255)
 							{
-								pL = 1;
+								pH = 1;
 							}
-							byte pLBarcode = (byte)(Convert.ToInt32(this.txbBarcodeText.Text.Length) + 3);
+							byte pL = (byte)(Convert.ToInt32(this.txbBarcodeText.Text.Length) + 3);
 														
 							this.serialPort.Write(new byte[]{(byte)29, (byte)40, (byte)107},0,3);
-							this.serialPort.Write(new byte[]{pLBarcode},0,1);
+							this.serialPort.Write(new byte[]{pL},0,1);
 							// PDF417 uses selector 48 where QR uses 49. The rest of the store-data
 							// layout is the same.
-							this.serialPort.Write(new byte[]{pL, (byte)48, (byte)80, (byte)48},0,4);
+							this.serialPort.Write(new byte[]{pH, (byte)48, (byte)80, (byte)48},0,4);
 							this.serialPort.Write(Encoding.UTF8.GetBytes(this.txbBarcodeText.Text.ToString()),0,this.txbBarcodeText.Text.Length);
 							
 
@@ -397,7 +397,7 @@ namespace priroVel
 						//Operaciones de impresion paralelo
 						initializeParalellPrinter();
 						
-						byte numberOf2D1DEncoded1D = (byte)Convert.ToInt32(this.codeLength.ToString());
+						byte dataLength = (byte)Convert.ToInt32(this.codeLength.ToString());
 						if (rbtBarcodeUPCA.Checked || 
 						    rbtBarcodeUPCE.Checked || 
 						    rbtBarcodeEAN8.Checked || 
@@ -483,7 +483,7 @@ namespace priroVel
 							// CODE39
 							if (this.rbtBarcodeCODE39.Checked)
 							{
-								this.paralellFileStream.Write(new byte[]{(byte)29, (byte)107, (byte)69, numberOf2D1DEncoded1D},0,4);
+								this.paralellFileStream.Write(new byte[]{(byte)29, (byte)107, (byte)69, dataLength},0,4);
 								
 								this.paralellFileStream.Write(Encoding.UTF8.GetBytes(this.txbBarcodeText.Text),0,this.txbBarcodeText.Text.Length);
 								printLineFeedParalellPrinter(1);
@@ -492,7 +492,7 @@ namespace priroVel
 							
 							if (this.rbtBarcodeCODE93.Checked)
 							{  
-								this.paralellFileStream.Write(new byte[]{(byte)29, (byte)107, (byte)72, numberOf2D1DEncoded1D},0,4);
+								this.paralellFileStream.Write(new byte[]{(byte)29, (byte)107, (byte)72, dataLength},0,4);
 								this.paralellFileStream.Write(Encoding.UTF8.GetBytes(this.txbBarcodeText.Text),0,this.txbBarcodeText.Text.Length);
 								printLineFeedParalellPrinter(1);
 								cutPaperParalellPrinter(chxCutPapper.Checked);
@@ -500,9 +500,9 @@ namespace priroVel
 							
 							if (this.rbtBarcodeCODABAR.Checked){
 								
-								numberOf2D1DEncoded1D = (byte)Convert.ToInt32((this.codeLength+2).ToString());
+								dataLength = (byte)Convert.ToInt32((this.codeLength+2).ToString());
 								
-								this.paralellFileStream.Write(new byte[]{(byte)29, (byte)107, (byte)71, numberOf2D1DEncoded1D},0,4);
+								this.paralellFileStream.Write(new byte[]{(byte)29, (byte)107, (byte)71, dataLength},0,4);
 								
 								// This has the same single-character precondition for cbxCharA and
 								// cbxCharB as the serial Codabar path.
@@ -513,7 +513,7 @@ namespace priroVel
 							
 							if (this.rbtBarcodeITF.Checked)
 							{
-								this.paralellFileStream.Write(new byte[]{(byte)29, (byte)107, (byte)70, numberOf2D1DEncoded1D},0,4);
+								this.paralellFileStream.Write(new byte[]{(byte)29, (byte)107, (byte)70, dataLength},0,4);
 								
 								
 								this.paralellFileStream.Write(Encoding.UTF8.GetBytes(this.txbBarcodeText.Text),0,this.txbBarcodeText.Text.Length);
@@ -522,7 +522,7 @@ namespace priroVel
 							}
 							if (this.rbtBarcodeCODE128.Checked)
 							{
-								numberOf2D1DEncoded1D = (byte)Convert.ToInt32((this.codeLength+2).ToString());
+								dataLength = (byte)Convert.ToInt32((this.codeLength+2).ToString());
 								byte[] tmpCode128Data = new byte[this.txbBarcodeText.Text.Length];
 								
 								try{
@@ -536,7 +536,7 @@ namespace priroVel
 											// The set C count is taken before padding, so an odd
 											// digit counts as a pair. For example, "12345" gives
 											// 3 + 2 = 5.
-											numberOf2D1DEncoded1D = Convert.ToByte(((this.txbBarcodeText.Text.Length+1)/2)+2);
+											dataLength = Convert.ToByte(((this.txbBarcodeText.Text.Length+1)/2)+2);
 											if (this.txbBarcodeText.Text.Length % 2 != 0)
 												this.txbBarcodeText.Text = "0"+this.txbBarcodeText.Text;
 											tmpCode128Data = StringToByteArray(this.txbBarcodeText.Text);
@@ -545,7 +545,7 @@ namespace priroVel
 										break;
 									}		
 									
-								this.paralellFileStream.Write(new byte[]{(byte)29, (byte)107, (byte)73, numberOf2D1DEncoded1D, (byte)123, Encoding.ASCII.GetBytes(this.cbxCharA.Text)[0]},0,6);
+								this.paralellFileStream.Write(new byte[]{(byte)29, (byte)107, (byte)73, dataLength, (byte)123, Encoding.ASCII.GetBytes(this.cbxCharA.Text)[0]},0,6);
 									
 								this.paralellFileStream.Write(tmpCode128Data,0,tmpCode128Data.Length);
 								printLineFeedParalellPrinter(1);
@@ -563,18 +563,18 @@ namespace priroVel
 							{
 								
 									//Store Data
-									byte pL = 0;
-									// This builds the same length split as the serial QR path: pL
+									byte pH = 0;
+									// This builds the same length split as the serial QR path: pH
 									// is the high byte, and the cast below keeps the low byte.
 									if ((this.txbBarcodeText.Text.Length + 3) > 255)
 									{
-										pL = 1;
+										pH = 1;
 									}
-									byte pLBarcode = (byte)(Convert.ToInt32(this.txbBarcodeText.Text.Length) + 3);
+									byte pL = (byte)(Convert.ToInt32(this.txbBarcodeText.Text.Length) + 3);
 	
 									this.paralellFileStream.Write(new byte[]{(byte)29, (byte)40, (byte)107},0,3);
-									this.paralellFileStream.Write(new byte[]{pLBarcode},0,1);
-									this.paralellFileStream.Write(new byte[]{pL, (byte)49, (byte)80, (byte)48},0,4);
+									this.paralellFileStream.Write(new byte[]{pL},0,1);
+									this.paralellFileStream.Write(new byte[]{pH, (byte)49, (byte)80, (byte)48},0,4);
 									this.paralellFileStream.Write(Encoding.UTF8.GetBytes(this.txbBarcodeText.Text),0,this.txbBarcodeText.Text.Length);
 									
 									
@@ -607,16 +607,16 @@ namespace priroVel
 							if (this.rbtCYTAVIA80.Checked)
 							{
 								//Store Data
-								byte pL = 0;
+								byte pH = 0;
 								if ((this.txbBarcodeText.Text.Length + 3) > 255)
 								{
-									pL = 1;
+									pH = 1;
 								}
-								byte pLBarcode = (byte)(Convert.ToInt32(this.txbBarcodeText.Text.Length) + 3);
+								byte pL = (byte)(Convert.ToInt32(this.txbBarcodeText.Text.Length) + 3);
 															
 								this.paralellFileStream.Write(new byte[]{(byte)29, (byte)40, (byte)107},0,3);
-								this.paralellFileStream.Write(new byte[]{pLBarcode},0,1);
-								this.paralellFileStream.Write(new byte[]{pL, (byte)48, (byte)80, (byte)48},0,4);
+								this.paralellFileStream.Write(new byte[]{pL},0,1);
+								this.paralellFileStream.Write(new byte[]{pH, (byte)48, (byte)80, (byte)48},0,4);
 								this.paralellFileStream.Write(Encoding.UTF8.GetBytes(this.txbBarcodeText.Text.ToString()),0,this.txbBarcodeText.Text.Length);
 								
 	
@@ -771,14 +771,14 @@ namespace priroVel
 									if (this.rbtCYTAVIA80.Checked)
 									{
 										//Store Data
-										byte pL = 0;
-										// pL here is the high byte of length + 3; the low byte is
+										byte pH = 0;
+										// pH here is the high byte of length + 3; the low byte is
 										// (length + 3) % 256.
 										if ((this.txbBarcodeText.Text.Length + 3) > 255)
 										{
-											pL = 1;
+											pH = 1;
 										}
-										RawPrinterHelper.SendStringToPrinter(pd.PrinterSettings.PrinterName, string.Concat(new String[]{Convert.ToChar(29).ToString(), Convert.ToChar(40).ToString(), Convert.ToChar(107).ToString(), Convert.ToChar((@barCode.Length + 3) % 256).ToString(), Convert.ToChar(pL).ToString(), Convert.ToChar(49).ToString(), Convert.ToChar(80).ToString(), Convert.ToChar(48).ToString(),@barCode}));
+										RawPrinterHelper.SendStringToPrinter(pd.PrinterSettings.PrinterName, string.Concat(new String[]{Convert.ToChar(29).ToString(), Convert.ToChar(40).ToString(), Convert.ToChar(107).ToString(), Convert.ToChar((@barCode.Length + 3) % 256).ToString(), Convert.ToChar(pH).ToString(), Convert.ToChar(49).ToString(), Convert.ToChar(80).ToString(), Convert.ToChar(48).ToString(),@barCode}));
 										
 										
 										//Change Error Correction Level
@@ -805,12 +805,12 @@ namespace priroVel
 									if (this.rbtCYTAVIA80.Checked)
 									{
 										//Store Data
-										byte pL = 0;
+										byte pH = 0;
 										if ((this.txbBarcodeText.Text.Length + 3) > 255)
 										{
-											pL = 1;
+											pH = 1;
 										}
-										RawPrinterHelper.SendStringToPrinter(pd.PrinterSettings.PrinterName, string.Concat(new String[]{Convert.ToChar(29).ToString(), Convert.ToChar(40).ToString(), Convert.ToChar(107).ToString(), Convert.ToChar((@barCode.Length + 3) % 256).ToString(), Convert.ToChar(pL).ToString(), Convert.ToChar(48).ToString(), Convert.ToChar(80).ToString(), Convert.ToChar(48).ToString(),@barCode}));
+										RawPrinterHelper.SendStringToPrinter(pd.PrinterSettings.PrinterName, string.Concat(new String[]{Convert.ToChar(29).ToString(), Convert.ToChar(40).ToString(), Convert.ToChar(107).ToString(), Convert.ToChar((@barCode.Length + 3) % 256).ToString(), Convert.ToChar(pH).ToString(), Convert.ToChar(48).ToString(), Convert.ToChar(80).ToString(), Convert.ToChar(48).ToString(),@barCode}));
 										
 										
 										//Change Columns Number
@@ -940,14 +940,14 @@ namespace priroVel
 									if (this.rbtCYTAVIA80.Checked)
 									{
 										//Store Data
-										byte pL = 0;
-										// pL is the high byte of length + 3 and is 1 only when the
+										byte pH = 0;
+										// pH is the high byte of length + 3 and is 1 only when the
 										// text exceeds 252 characters.
 										if ((this.txbBarcodeText.Text.Length + 3) > 255)
 										{
-											pL = 1;
+											pH = 1;
 										}
-										this.ethernetStreamWriter.Write(string.Concat(new String[]{Convert.ToChar(29).ToString(), Convert.ToChar(40).ToString(), Convert.ToChar(107).ToString(), Convert.ToChar((@barCode.Length + 3) % 256).ToString(), Convert.ToChar(pL).ToString(), Convert.ToChar(49).ToString(), Convert.ToChar(80).ToString(), Convert.ToChar(48).ToString(),@barCode}));
+										this.ethernetStreamWriter.Write(string.Concat(new String[]{Convert.ToChar(29).ToString(), Convert.ToChar(40).ToString(), Convert.ToChar(107).ToString(), Convert.ToChar((@barCode.Length + 3) % 256).ToString(), Convert.ToChar(pH).ToString(), Convert.ToChar(49).ToString(), Convert.ToChar(80).ToString(), Convert.ToChar(48).ToString(),@barCode}));
 										
 										
 										//Change Error Correction Level
@@ -975,12 +975,12 @@ namespace priroVel
 									if (this.rbtCYTAVIA80.Checked)
 									{
 										//Store Data
-										byte pL = 0;
+										byte pH = 0;
 										if ((this.txbBarcodeText.Text.Length + 3) > 255)
 										{
-											pL = 1;
+											pH = 1;
 										}
-										this.ethernetStreamWriter.Write(string.Concat(new String[]{Convert.ToChar(29).ToString(), Convert.ToChar(40).ToString(), Convert.ToChar(107).ToString(), Convert.ToChar((@barCode.Length + 3) % 256).ToString(), Convert.ToChar(pL).ToString(), Convert.ToChar(48).ToString(), Convert.ToChar(80).ToString(), Convert.ToChar(48).ToString(),@barCode}));
+										this.ethernetStreamWriter.Write(string.Concat(new String[]{Convert.ToChar(29).ToString(), Convert.ToChar(40).ToString(), Convert.ToChar(107).ToString(), Convert.ToChar((@barCode.Length + 3) % 256).ToString(), Convert.ToChar(pH).ToString(), Convert.ToChar(48).ToString(), Convert.ToChar(80).ToString(), Convert.ToChar(48).ToString(),@barCode}));
 										
 										
 										//Change Columns Number
