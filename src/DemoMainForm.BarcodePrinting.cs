@@ -21,7 +21,7 @@ namespace priroVel
 		{
 			// This captures the text once, before the Code128 set C branches can prepend a "0" to
 			// the text box.
-			String barCode = this.txbBarcodeText.Text.ToString();
+			String barCode = this.txbBarcodeText.Text;
 			
 			// codeLength is the character count of the text as typed. Symbologies that take a
 			// length prefix reuse it as that count byte, so it must fit in one byte.
@@ -41,7 +41,7 @@ namespace priroVel
 					// This is the length byte for symbologies whose print command carries an
 					// explicit count. Codabar and Code128 overwrite it below because they add two
 					// extra characters.
-					byte dataLength = (byte)Convert.ToInt32(this.codeLength.ToString());
+					byte dataLength = (byte)this.codeLength;
 					// These one-dimensional symbologies share the height, font, position and width
 					// setup. QR and PDF417 are handled in the else branch.
 					if (rbtBarcodeUPCA.Checked || 
@@ -61,37 +61,37 @@ namespace priroVel
 						// The command bytes and the parameter byte are written separately. The
 						// printer receives them as one contiguous sequence because nothing is
 						// written in between.
-						this.serialPort.Write(new byte[]{(byte)29, (byte)104},0,2);
+						this.serialPort.Write(new byte[]{29, 104},0,2);
 						this.serialPort.Write(new byte[]{height},0,1);
 					
 						// If neither font radio is checked, no font command is sent and the
 						// printer keeps its previous font.
 						if (rbtFontTypeA.Checked)
 						{
-							this.serialPort.Write(new byte[]{(byte)29, (byte)102,(byte)48},0,3);
+							this.serialPort.Write(new byte[]{29, 102,48},0,3);
 						}
 						else if (rbtFontTypeB.Checked)
 						{
-							this.serialPort.Write(new byte[]{(byte)29, (byte)102,(byte)49},0,3);
+							this.serialPort.Write(new byte[]{29, 102,49},0,3);
 						}
 						// SelectedIndex maps directly to the position parameter 0 to 3. When
 						// nothing is selected (-1), the default case falls back to 2.
 						switch (this.cbxPosition.SelectedIndex)
 						{
 							case 0:
-								this.serialPort.Write(new byte[]{(byte)29, (byte)72, (byte)0},0,3);
+								this.serialPort.Write(new byte[]{29, 72, 0},0,3);
 								break;
 							case 1:
-								this.serialPort.Write(new byte[]{(byte)29, (byte)72, (byte)1},0,3);
+								this.serialPort.Write(new byte[]{29, 72, 1},0,3);
 								break;
 							case 2:
-								this.serialPort.Write(new byte[]{(byte)29, (byte)72, (byte)2},0,3);
+								this.serialPort.Write(new byte[]{29, 72, 2},0,3);
 								break;
 							case 3:
-								this.serialPort.Write(new byte[]{(byte)29, (byte)72, (byte)3},0,3);
+								this.serialPort.Write(new byte[]{29, 72, 3},0,3);
 								break;
 							default:
-								this.serialPort.Write(new byte[]{(byte)29, (byte)72, (byte)2},0,3);
+								this.serialPort.Write(new byte[]{29, 72, 2},0,3);
 								break;
 						}
 						
@@ -99,7 +99,7 @@ namespace priroVel
 						// uses for module width.
 						byte width = (byte)Convert.ToInt32(this.cbxWidth.Text);
 					
-						this.serialPort.Write(new byte[]{(byte)29, (byte)119},0,2);
+						this.serialPort.Write(new byte[]{29, 119},0,2);
 						this.serialPort.Write(new byte[]{width},0,1);
 					
 						// UPCA
@@ -107,7 +107,7 @@ namespace priroVel
 							
 							// This UPCA form has no length byte, so the data must end the way the
 							// printer expects for this command variant.
-							this.serialPort.Write(new byte[]{(byte)29, (byte)107, (byte)0},0,3);
+							this.serialPort.Write(new byte[]{29, 107, 0},0,3);
 
 							// The byte count is the character count, not the UTF-8 byte count. The
 							// input is expected to be ASCII digits, where the two are equal.
@@ -124,7 +124,7 @@ namespace priroVel
 							
 							// UPCE is the only serial symbology whose payload passes through
 							// completeStringFormatUPCE instead of the raw text.
-							this.serialPort.Write(new byte[]{(byte)29, (byte)107, (byte)1},0,3);
+							this.serialPort.Write(new byte[]{29, 107, 1},0,3);
 							
 							// The helper is called twice with the same arguments: once for the
 							// bytes and once for the count. Both calls must return the same
@@ -141,7 +141,7 @@ namespace priroVel
 							
 							// The EAN8 selector here is 3 and the EAN13 selector below is 2. Keep
 							// these pairs aligned if the selectors are edited.
-							this.serialPort.Write(new byte[]{(byte)29, (byte)107, (byte)3},0,3);
+							this.serialPort.Write(new byte[]{29, 107, 3},0,3);
 							
 							this.serialPort.Write(Encoding.UTF8.GetBytes(this.txbBarcodeText.Text),0,this.txbBarcodeText.Text.Length);
 							printLineFeedSerialPrinter(1);
@@ -149,7 +149,7 @@ namespace priroVel
 						}
 						if (this.rbtBarcodeEAN13.Checked){
 							
-							this.serialPort.Write(new byte[]{(byte)29, (byte)107, (byte)2},0,3);
+							this.serialPort.Write(new byte[]{29, 107, 2},0,3);
 							
 							this.serialPort.Write(Encoding.UTF8.GetBytes(this.txbBarcodeText.Text),0,this.txbBarcodeText.Text.Length);
 							printLineFeedSerialPrinter(1);
@@ -161,7 +161,7 @@ namespace priroVel
 							
 							// The 4-byte form carries the length byte, and the printer reads
 							// exactly that many data bytes that follow.
-							this.serialPort.Write(new byte[]{(byte)29, (byte)107, (byte)69, dataLength},0,4);
+							this.serialPort.Write(new byte[]{29, 107, 69, dataLength},0,4);
 							
 							this.serialPort.Write(Encoding.UTF8.GetBytes(this.txbBarcodeText.Text),0,this.txbBarcodeText.Text.Length);
 							printLineFeedSerialPrinter(1);
@@ -170,7 +170,7 @@ namespace priroVel
 						
 						if (this.rbtBarcodeCODE93.Checked)
 						{  
-							this.serialPort.Write(new byte[]{(byte)29, (byte)107, (byte)72, dataLength},0,4);
+							this.serialPort.Write(new byte[]{29, 107, 72, dataLength},0,4);
 							
 							this.serialPort.Write(Encoding.UTF8.GetBytes(this.txbBarcodeText.Text),0,this.txbBarcodeText.Text.Length);
 							printLineFeedSerialPrinter(1);
@@ -181,9 +181,9 @@ namespace priroVel
 							
 							// Codabar wraps the text in a start character and a stop character, so
 							// the count is the text length plus 2. For example, "1234" gives 6.
-							dataLength = (byte)Convert.ToInt32((this.codeLength+2).ToString());
+							dataLength = (byte)(this.codeLength+2);
 							
-							this.serialPort.Write(new byte[]{(byte)29, (byte)107, (byte)71, dataLength},0,4);
+							this.serialPort.Write(new byte[]{29, 107, 71, dataLength},0,4);
 							
 							// This assumes cbxCharA and cbxCharB each hold exactly one character.
 							// The write length is the text length plus 2.
@@ -194,7 +194,7 @@ namespace priroVel
 						
 						if (this.rbtBarcodeITF.Checked)
 						{
-							this.serialPort.Write(new byte[]{(byte)29, (byte)107, (byte)70, dataLength},0,4);
+							this.serialPort.Write(new byte[]{29, 107, 70, dataLength},0,4);
 							
 							this.serialPort.Write(Encoding.UTF8.GetBytes(this.txbBarcodeText.Text),0,this.txbBarcodeText.Text.Length);
 							printLineFeedSerialPrinter(1);
@@ -204,7 +204,7 @@ namespace priroVel
 						// prefix plus the data.
 						if (this.rbtBarcodeCODE128.Checked)
 						{
-							dataLength = (byte)Convert.ToInt32((this.codeLength+2).ToString());
+							dataLength = (byte)(this.codeLength+2);
 							// This placeholder is replaced in every case except default. In the
 							// default case, only the header is followed by a zero-filled buffer.
 							byte[] tmpCode128Data = new byte[this.txbBarcodeText.Text.Length];
@@ -240,7 +240,7 @@ namespace priroVel
 								
 							// Byte 123 is "{". Together with the first character of cbxCharA, it
 							// forms the code set prefix counted in the length byte.
-							this.serialPort.Write(new byte[]{(byte)29, (byte)107, (byte)73, dataLength, (byte)123, Encoding.ASCII.GetBytes(this.cbxCharA.Text)[0]},0,6);
+							this.serialPort.Write(new byte[]{29, 107, 73, dataLength, 123, Encoding.ASCII.GetBytes(this.cbxCharA.Text)[0]},0,6);
 								
 							this.serialPort.Write(tmpCode128Data,0,tmpCode128Data.Length);
 							printLineFeedSerialPrinter(1);
@@ -271,16 +271,16 @@ namespace priroVel
 								}
 								// The byte cast keeps only the low 8 bits of length + 3. The high
 								// part is carried separately in pH.
-								byte pL = (byte)(Convert.ToInt32(this.txbBarcodeText.Text.Length) + 3);
+								byte pL = (byte)(this.txbBarcodeText.Text.Length + 3);
 															
 								// The QR sequence must be sent in this order: store the data, set
 								// the error level, set the size, then print. Print uses whatever
 								// parameters are set at that moment.
-								this.serialPort.Write(new byte[]{(byte)29, (byte)40, (byte)107},0,3);
+								this.serialPort.Write(new byte[]{29, 40, 107},0,3);
 								this.serialPort.Write(new byte[]{pL},0,1);
 								// After the length come the function bytes that select QR (49) and
 								// store-data (80 48). The stored text follows immediately.
-								this.serialPort.Write(new byte[]{pH, (byte)49, (byte)80, (byte)48},0,4);
+								this.serialPort.Write(new byte[]{pH, 49, 80, 48},0,4);
 								this.serialPort.Write(Encoding.UTF8.GetBytes(this.txbBarcodeText.Text),0,this.txbBarcodeText.Text.Length);
 								
 								
@@ -289,7 +289,7 @@ namespace priroVel
 								byte nData = (byte)Convert.ToInt32(this.cbxErrorCorrection.Text);
 								// The QR error correction command has a fixed length of 3. The
 								// level byte comes from the combo box.
-								this.serialPort.Write(new byte[]{(byte)29, (byte)40, (byte)107, (byte)3, (byte)0, (byte)49, (byte)69},0,7);
+								this.serialPort.Write(new byte[]{29, 40, 107, 3, 0, 49, 69},0,7);
 								this.serialPort.Write(new byte[]{nData},0,1);
 								
 								//Change QR Size factor
@@ -297,12 +297,12 @@ namespace priroVel
 								byte nFactorSize = (byte)Convert.ToInt32(this.cbxBarCodeSize.Text);
 								// The module size byte must be in the range the printer accepts
 								// for QR. Nothing checks it here.
-								this.serialPort.Write(new byte[]{(byte)29, (byte)40, (byte)107, (byte)3, (byte)0, (byte)49, (byte)67},0,7);
+								this.serialPort.Write(new byte[]{29, 40, 107, 3, 0, 49, 67},0,7);
 								this.serialPort.Write(new byte[]{nFactorSize},0,1);
 								
 								//Print Barcode
 									
-									this.serialPort.Write(new byte[]{(byte)29, (byte)40, (byte)107, (byte)3, (byte)0, (byte)49, (byte)81, (byte)48},0,8);
+									this.serialPort.Write(new byte[]{29, 40, 107, 3, 0, 49, 81, 48},0,8);
 								
 								//Feed n lines
 								printLineFeedSerialPrinter(2);
@@ -324,38 +324,38 @@ namespace priroVel
 							{
 								pH = 1;
 							}
-							byte pL = (byte)(Convert.ToInt32(this.txbBarcodeText.Text.Length) + 3);
+							byte pL = (byte)(this.txbBarcodeText.Text.Length + 3);
 														
-							this.serialPort.Write(new byte[]{(byte)29, (byte)40, (byte)107},0,3);
+							this.serialPort.Write(new byte[]{29, 40, 107},0,3);
 							this.serialPort.Write(new byte[]{pL},0,1);
 							// PDF417 uses selector 48 where QR uses 49. The rest of the store-data
 							// layout is the same.
-							this.serialPort.Write(new byte[]{pH, (byte)48, (byte)80, (byte)48},0,4);
-							this.serialPort.Write(Encoding.UTF8.GetBytes(this.txbBarcodeText.Text.ToString()),0,this.txbBarcodeText.Text.Length);
+							this.serialPort.Write(new byte[]{pH, 48, 80, 48},0,4);
+							this.serialPort.Write(Encoding.UTF8.GetBytes(this.txbBarcodeText.Text),0,this.txbBarcodeText.Text.Length);
 							
 
 							//Change Number of Columns
 							
 							byte Columns = (byte)Convert.ToInt32(this.cbxColumnsNumber.Text);
-							this.serialPort.Write(new byte[]{(byte)29, (byte)40, (byte)107, (byte)3, (byte)0, (byte)48, (byte)65},0,7);
+							this.serialPort.Write(new byte[]{29, 40, 107, 3, 0, 48, 65},0,7);
 							this.serialPort.Write(new byte[]{Columns},0,1);
 							
 							//Change Number of Rows
 							
 							byte Rows = (byte)Convert.ToInt32(this.cbxRowsNumber.Text);
-							this.serialPort.Write(new byte[]{(byte)29, (byte)40, (byte)107, (byte)3, (byte)0, (byte)48, (byte)66},0,7);
+							this.serialPort.Write(new byte[]{29, 40, 107, 3, 0, 48, 66},0,7);
 							this.serialPort.Write(new byte[]{Rows},0,1);
 							
 							//Change Module Width
 							
 							byte Width = (byte)Convert.ToInt32(this.cbxWidth.Text);
-							this.serialPort.Write(new byte[]{(byte)29, (byte)40, (byte)107, (byte)3, (byte)0, (byte)48, (byte)67},0,7);
+							this.serialPort.Write(new byte[]{29, 40, 107, 3, 0, 48, 67},0,7);
 							this.serialPort.Write(new byte[]{Width},0,1);
 							
 							//Change Module Height
 							
 							byte Height = (byte)Convert.ToInt32(this.cbxHeight.Text);
-							this.serialPort.Write(new byte[]{(byte)29, (byte)40, (byte)107, (byte)3, (byte)0, (byte)48, (byte)68},0,7);
+							this.serialPort.Write(new byte[]{29, 40, 107, 3, 0, 48, 68},0,7);
 							this.serialPort.Write(new byte[]{Height},0,1);
 							
 							//Change Error Correction Level
@@ -363,7 +363,7 @@ namespace priroVel
 							byte Ecl = (byte)Convert.ToInt32(this.cbxErrorCorrection.Text);
 							// The PDF417 error level command carries an extra mode byte (48)
 							// before the level, so its length field is 4.
-							this.serialPort.Write(new byte[]{(byte)29, (byte)40, (byte)107, (byte)4, (byte)0, (byte)48, (byte)69, (byte)48},0,8);
+							this.serialPort.Write(new byte[]{29, 40, 107, 4, 0, 48, 69, 48},0,8);
 							this.serialPort.Write(new byte[]{Ecl},0,1);
 							
 							//Change PDF417 Type
@@ -371,12 +371,12 @@ namespace priroVel
 							byte Type = (byte)Convert.ToInt32(this.cbxPDF417Type.Text);
 							// The type byte chooses between the standard and truncated PDF417
 							// forms.
-							this.serialPort.Write(new byte[]{(byte)29, (byte)40, (byte)107, (byte)3, (byte)0, (byte)48, (byte)70},0,7);
+							this.serialPort.Write(new byte[]{29, 40, 107, 3, 0, 48, 70},0,7);
 							this.serialPort.Write(new byte[]{Type},0,1);
 							
 							//Print Barcode
 								
-								this.serialPort.Write(new byte[]{(byte)29, (byte)40, (byte)107, (byte)3, (byte)0, (byte)48, (byte)81, (byte)48},0,8);
+								this.serialPort.Write(new byte[]{29, 40, 107, 3, 0, 48, 81, 48},0,8);
 							
 							//Feed n lines
 							printLineFeedSerialPrinter(2);
@@ -397,7 +397,7 @@ namespace priroVel
 						//Operaciones de impresion paralelo
 						initializeParalellPrinter();
 						
-						byte dataLength = (byte)Convert.ToInt32(this.codeLength.ToString());
+						byte dataLength = (byte)this.codeLength;
 						if (rbtBarcodeUPCA.Checked || 
 						    rbtBarcodeUPCE.Checked || 
 						    rbtBarcodeEAN8.Checked || 
@@ -410,46 +410,46 @@ namespace priroVel
 						
 							byte height = (byte)Convert.ToInt32(this.cbxHeight.Text);
 							
-							this.paralellFileStream.Write(new byte[]{(byte)29, (byte)104},0,2);
+							this.paralellFileStream.Write(new byte[]{29, 104},0,2);
 							
 							this.paralellFileStream.Write(new byte[]{height},0,1);
 							
 							if (rbtFontTypeA.Checked)
 							{
-								this.paralellFileStream.Write(new byte[]{(byte)29, (byte)102, (byte)48},0,3);
+								this.paralellFileStream.Write(new byte[]{29, 102, 48},0,3);
 							}
 							else if (rbtFontTypeB.Checked)
 							{
-								this.paralellFileStream.Write(new byte[]{(byte)29, (byte)102, (byte)49},0,3);
+								this.paralellFileStream.Write(new byte[]{29, 102, 49},0,3);
 							}
 							switch (this.cbxPosition.SelectedIndex)
 							{
 								case 0:
-									this.paralellFileStream.Write(new byte[]{(byte)29, (byte)72, (byte)0},0,3);
+									this.paralellFileStream.Write(new byte[]{29, 72, 0},0,3);
 									break;
 								case 1:
-									this.paralellFileStream.Write(new byte[]{(byte)29, (byte)72, (byte)1},0,3);
+									this.paralellFileStream.Write(new byte[]{29, 72, 1},0,3);
 									break;
 								case 2:
-									this.paralellFileStream.Write(new byte[]{(byte)29, (byte)72, (byte)2},0,3);
+									this.paralellFileStream.Write(new byte[]{29, 72, 2},0,3);
 									break;
 								case 3:
-									this.paralellFileStream.Write(new byte[]{(byte)29, (byte)72, (byte)3},0,3);
+									this.paralellFileStream.Write(new byte[]{29, 72, 3},0,3);
 									break;
 								default:
-									this.paralellFileStream.Write(new byte[]{(byte)29, (byte)72, (byte)2},0,3);
+									this.paralellFileStream.Write(new byte[]{29, 72, 2},0,3);
 									break;
 							}
 							byte width = (byte)Convert.ToInt32(this.cbxWidth.Text);
 							
-							this.paralellFileStream.Write(new byte[]{(byte)29, (byte)119},0,2);
+							this.paralellFileStream.Write(new byte[]{29, 119},0,2);
 							this.paralellFileStream.Write(new byte[]{width},0,1);
 	
 						
 							// UPCA
 							if (this.rbtBarcodeUPCA.Checked){
 								
-								this.paralellFileStream.Write(new byte[]{(byte)29, (byte)107, (byte)0},0,3);
+								this.paralellFileStream.Write(new byte[]{29, 107, 0},0,3);
 								// Unlike the serial UPCE path, parallel UPCE sends the raw text.
 								this.paralellFileStream.Write(Encoding.UTF8.GetBytes(this.txbBarcodeText.Text),0,this.txbBarcodeText.Text.Length);
 								printLineFeedParalellPrinter(1);
@@ -459,7 +459,7 @@ namespace priroVel
 							//UPCE
 							if (this.rbtBarcodeUPCE.Checked){
 								
-								this.paralellFileStream.Write(new byte[]{(byte)29, (byte)107, (byte)1},0,3);
+								this.paralellFileStream.Write(new byte[]{29, 107, 1},0,3);
 								this.paralellFileStream.Write(Encoding.UTF8.GetBytes(this.txbBarcodeText.Text),0,this.txbBarcodeText.Text.Length);
 								printLineFeedParalellPrinter(1);
 								cutPaperParalellPrinter(chxCutPapper.Checked);
@@ -467,14 +467,14 @@ namespace priroVel
 						
 							if (this.rbtBarcodeEAN8.Checked){
 								
-								this.paralellFileStream.Write(new byte[]{(byte)29, (byte)107, (byte)3},0,3);
+								this.paralellFileStream.Write(new byte[]{29, 107, 3},0,3);
 								this.paralellFileStream.Write(Encoding.UTF8.GetBytes(this.txbBarcodeText.Text),0,this.txbBarcodeText.Text.Length);
 								printLineFeedParalellPrinter(1);
 								cutPaperParalellPrinter(chxCutPapper.Checked);
 							}
 							if (this.rbtBarcodeEAN13.Checked){
 								
-								this.paralellFileStream.Write(new byte[]{(byte)29, (byte)107, (byte)2},0,3);
+								this.paralellFileStream.Write(new byte[]{29, 107, 2},0,3);
 								this.paralellFileStream.Write(Encoding.UTF8.GetBytes(this.txbBarcodeText.Text),0,this.txbBarcodeText.Text.Length);
 								printLineFeedParalellPrinter(1);
 								cutPaperParalellPrinter(chxCutPapper.Checked);
@@ -483,7 +483,7 @@ namespace priroVel
 							// CODE39
 							if (this.rbtBarcodeCODE39.Checked)
 							{
-								this.paralellFileStream.Write(new byte[]{(byte)29, (byte)107, (byte)69, dataLength},0,4);
+								this.paralellFileStream.Write(new byte[]{29, 107, 69, dataLength},0,4);
 								
 								this.paralellFileStream.Write(Encoding.UTF8.GetBytes(this.txbBarcodeText.Text),0,this.txbBarcodeText.Text.Length);
 								printLineFeedParalellPrinter(1);
@@ -492,7 +492,7 @@ namespace priroVel
 							
 							if (this.rbtBarcodeCODE93.Checked)
 							{  
-								this.paralellFileStream.Write(new byte[]{(byte)29, (byte)107, (byte)72, dataLength},0,4);
+								this.paralellFileStream.Write(new byte[]{29, 107, 72, dataLength},0,4);
 								this.paralellFileStream.Write(Encoding.UTF8.GetBytes(this.txbBarcodeText.Text),0,this.txbBarcodeText.Text.Length);
 								printLineFeedParalellPrinter(1);
 								cutPaperParalellPrinter(chxCutPapper.Checked);
@@ -500,9 +500,9 @@ namespace priroVel
 							
 							if (this.rbtBarcodeCODABAR.Checked){
 								
-								dataLength = (byte)Convert.ToInt32((this.codeLength+2).ToString());
+								dataLength = (byte)(this.codeLength+2);
 								
-								this.paralellFileStream.Write(new byte[]{(byte)29, (byte)107, (byte)71, dataLength},0,4);
+								this.paralellFileStream.Write(new byte[]{29, 107, 71, dataLength},0,4);
 								
 								// This has the same single-character precondition for cbxCharA and
 								// cbxCharB as the serial Codabar path.
@@ -513,7 +513,7 @@ namespace priroVel
 							
 							if (this.rbtBarcodeITF.Checked)
 							{
-								this.paralellFileStream.Write(new byte[]{(byte)29, (byte)107, (byte)70, dataLength},0,4);
+								this.paralellFileStream.Write(new byte[]{29, 107, 70, dataLength},0,4);
 								
 								
 								this.paralellFileStream.Write(Encoding.UTF8.GetBytes(this.txbBarcodeText.Text),0,this.txbBarcodeText.Text.Length);
@@ -522,7 +522,7 @@ namespace priroVel
 							}
 							if (this.rbtBarcodeCODE128.Checked)
 							{
-								dataLength = (byte)Convert.ToInt32((this.codeLength+2).ToString());
+								dataLength = (byte)(this.codeLength+2);
 								byte[] tmpCode128Data = new byte[this.txbBarcodeText.Text.Length];
 								
 								try{
@@ -545,7 +545,7 @@ namespace priroVel
 										break;
 									}		
 									
-								this.paralellFileStream.Write(new byte[]{(byte)29, (byte)107, (byte)73, dataLength, (byte)123, Encoding.ASCII.GetBytes(this.cbxCharA.Text)[0]},0,6);
+								this.paralellFileStream.Write(new byte[]{29, 107, 73, dataLength, 123, Encoding.ASCII.GetBytes(this.cbxCharA.Text)[0]},0,6);
 									
 								this.paralellFileStream.Write(tmpCode128Data,0,tmpCode128Data.Length);
 								printLineFeedParalellPrinter(1);
@@ -570,29 +570,29 @@ namespace priroVel
 									{
 										pH = 1;
 									}
-									byte pL = (byte)(Convert.ToInt32(this.txbBarcodeText.Text.Length) + 3);
+									byte pL = (byte)(this.txbBarcodeText.Text.Length + 3);
 	
-									this.paralellFileStream.Write(new byte[]{(byte)29, (byte)40, (byte)107},0,3);
+									this.paralellFileStream.Write(new byte[]{29, 40, 107},0,3);
 									this.paralellFileStream.Write(new byte[]{pL},0,1);
-									this.paralellFileStream.Write(new byte[]{pH, (byte)49, (byte)80, (byte)48},0,4);
+									this.paralellFileStream.Write(new byte[]{pH, 49, 80, 48},0,4);
 									this.paralellFileStream.Write(Encoding.UTF8.GetBytes(this.txbBarcodeText.Text),0,this.txbBarcodeText.Text.Length);
 									
 									
 									//Change Error Correction Level
 									
 									byte nData = (byte)Convert.ToInt32(this.cbxErrorCorrection.Text);
-									this.paralellFileStream.Write(new byte[]{(byte)29, (byte)40, (byte)107, (byte)3, (byte)0, (byte)49, (byte)69},0,7);
+									this.paralellFileStream.Write(new byte[]{29, 40, 107, 3, 0, 49, 69},0,7);
 									this.paralellFileStream.Write(new byte[]{nData},0,1);
 									
 									//Change QR Size factor
 									
 									byte nFactorSize = (byte)Convert.ToInt32(this.cbxBarCodeSize.Text);
-									this.paralellFileStream.Write(new byte[]{(byte)29, (byte)40, (byte)107, (byte)3, (byte)0, (byte)49, (byte)67},0,7);
+									this.paralellFileStream.Write(new byte[]{29, 40, 107, 3, 0, 49, 67},0,7);
 									this.paralellFileStream.Write(new byte[]{nFactorSize},0,1);
 									
 									//Print Barcode
 										
-										this.paralellFileStream.Write(new byte[]{(byte)29, (byte)40, (byte)107, (byte)3, (byte)0, (byte)49, (byte)81, (byte)48},0,8);
+										this.paralellFileStream.Write(new byte[]{29, 40, 107, 3, 0, 49, 81, 48},0,8);
 									
 									//Feed n lines
 									printLineFeedParalellPrinter(2);
@@ -612,53 +612,53 @@ namespace priroVel
 								{
 									pH = 1;
 								}
-								byte pL = (byte)(Convert.ToInt32(this.txbBarcodeText.Text.Length) + 3);
+								byte pL = (byte)(this.txbBarcodeText.Text.Length + 3);
 															
-								this.paralellFileStream.Write(new byte[]{(byte)29, (byte)40, (byte)107},0,3);
+								this.paralellFileStream.Write(new byte[]{29, 40, 107},0,3);
 								this.paralellFileStream.Write(new byte[]{pL},0,1);
-								this.paralellFileStream.Write(new byte[]{pH, (byte)48, (byte)80, (byte)48},0,4);
-								this.paralellFileStream.Write(Encoding.UTF8.GetBytes(this.txbBarcodeText.Text.ToString()),0,this.txbBarcodeText.Text.Length);
+								this.paralellFileStream.Write(new byte[]{pH, 48, 80, 48},0,4);
+								this.paralellFileStream.Write(Encoding.UTF8.GetBytes(this.txbBarcodeText.Text),0,this.txbBarcodeText.Text.Length);
 								
 	
 								//Change Number of Columns
 								
 								byte Columns = (byte)Convert.ToInt32(this.cbxColumnsNumber.Text);
-								this.paralellFileStream.Write(new byte[]{(byte)29, (byte)40, (byte)107, (byte)3, (byte)0, (byte)48, (byte)65},0,7);
+								this.paralellFileStream.Write(new byte[]{29, 40, 107, 3, 0, 48, 65},0,7);
 								this.paralellFileStream.Write(new byte[]{Columns},0,1);
 								
 								//Change Number of Rows
 								
 								byte Rows = (byte)Convert.ToInt32(this.cbxRowsNumber.Text);
-								this.paralellFileStream.Write(new byte[]{(byte)29, (byte)40, (byte)107, (byte)3, (byte)0, (byte)48, (byte)66},0,7);
+								this.paralellFileStream.Write(new byte[]{29, 40, 107, 3, 0, 48, 66},0,7);
 								this.paralellFileStream.Write(new byte[]{Rows},0,1);
 								
 								//Change Module Width
 								
 								byte Width = (byte)Convert.ToInt32(this.cbxWidth.Text);
-								this.paralellFileStream.Write(new byte[]{(byte)29, (byte)40, (byte)107, (byte)3, (byte)0, (byte)48, (byte)67},0,7);
+								this.paralellFileStream.Write(new byte[]{29, 40, 107, 3, 0, 48, 67},0,7);
 								this.paralellFileStream.Write(new byte[]{Width},0,1);
 								
 								//Change Module Height
 								
 								byte Height = (byte)Convert.ToInt32(this.cbxHeight.Text);
-								this.paralellFileStream.Write(new byte[]{(byte)29, (byte)40, (byte)107, (byte)3, (byte)0, (byte)48, (byte)68},0,7);
+								this.paralellFileStream.Write(new byte[]{29, 40, 107, 3, 0, 48, 68},0,7);
 								this.paralellFileStream.Write(new byte[]{Height},0,1);
 								
 								//Change Error Correction Level
 								
 								byte Ecl = (byte)Convert.ToInt32(this.cbxErrorCorrection.Text);
-								this.paralellFileStream.Write(new byte[]{(byte)29, (byte)40, (byte)107, (byte)4, (byte)0, (byte)48, (byte)69, (byte)48},0,8);
+								this.paralellFileStream.Write(new byte[]{29, 40, 107, 4, 0, 48, 69, 48},0,8);
 								this.paralellFileStream.Write(new byte[]{Ecl},0,1);
 								
 								//Change PDF417 Type
 								
 								byte Type = (byte)Convert.ToInt32(this.cbxPDF417Type.Text);
-								this.paralellFileStream.Write(new byte[]{(byte)29, (byte)40, (byte)107, (byte)3, (byte)0, (byte)48, (byte)70},0,7);
+								this.paralellFileStream.Write(new byte[]{29, 40, 107, 3, 0, 48, 70},0,7);
 								this.paralellFileStream.Write(new byte[]{Type},0,1);
 								
 								//Print Barcode
 									
-									this.paralellFileStream.Write(new byte[]{(byte)29, (byte)40, (byte)107, (byte)3, (byte)0, (byte)48, (byte)81, (byte)48},0,8);
+									this.paralellFileStream.Write(new byte[]{29, 40, 107, 3, 0, 48, 81, 48},0,8);
 								
 								//Feed n lines
 								printLineFeedParalellPrinter(2);
@@ -713,7 +713,7 @@ namespace priroVel
 										// Each call to SendStringToPrinter sends a separate raw
 										// string to the named printer. The count uses the length
 										// captured at the start plus 2.
-										RawPrinterHelper.SendStringToPrinter(pd.PrinterSettings.PrinterName, string.Concat(new String[]{Convert.ToChar(29).ToString(), Convert.ToChar(107).ToString(), Convert.ToChar(m).ToString(), Convert.ToChar(codeLength+2).ToString(),cbxCharA.Text,@barCode,cbxCharB.Text}));
+										RawPrinterHelper.SendStringToPrinter(pd.PrinterSettings.PrinterName, string.Concat(new String[]{Convert.ToChar(29).ToString(), Convert.ToChar(107).ToString(), Convert.ToChar(m).ToString(), Convert.ToChar(codeLength+2).ToString(),cbxCharA.Text,barCode,cbxCharB.Text}));
 		
 										
 										//Feed n lines
@@ -752,7 +752,7 @@ namespace priroVel
 									else{
 											// The remaining symbologies send codeLength unchanged
 											// as the count byte before the data.
-											RawPrinterHelper.SendStringToPrinter(pd.PrinterSettings.PrinterName, string.Concat(new String[]{Convert.ToChar(29).ToString(), Convert.ToChar(107).ToString(), Convert.ToChar(m).ToString(), Convert.ToChar(codeLength).ToString(),@barCode}));
+											RawPrinterHelper.SendStringToPrinter(pd.PrinterSettings.PrinterName, string.Concat(new String[]{Convert.ToChar(29).ToString(), Convert.ToChar(107).ToString(), Convert.ToChar(m).ToString(), Convert.ToChar(codeLength).ToString(),barCode}));
 									
 											//Feed n lines
 											printLineFeedUsbPrinter(pd.PrinterSettings, 2);
@@ -778,7 +778,7 @@ namespace priroVel
 										{
 											pH = 1;
 										}
-										RawPrinterHelper.SendStringToPrinter(pd.PrinterSettings.PrinterName, string.Concat(new String[]{Convert.ToChar(29).ToString(), Convert.ToChar(40).ToString(), Convert.ToChar(107).ToString(), Convert.ToChar((@barCode.Length + 3) % 256).ToString(), Convert.ToChar(pH).ToString(), Convert.ToChar(49).ToString(), Convert.ToChar(80).ToString(), Convert.ToChar(48).ToString(),@barCode}));
+										RawPrinterHelper.SendStringToPrinter(pd.PrinterSettings.PrinterName, string.Concat(new String[]{Convert.ToChar(29).ToString(), Convert.ToChar(40).ToString(), Convert.ToChar(107).ToString(), Convert.ToChar((barCode.Length + 3) % 256).ToString(), Convert.ToChar(pH).ToString(), Convert.ToChar(49).ToString(), Convert.ToChar(80).ToString(), Convert.ToChar(48).ToString(),barCode}));
 										
 										
 										//Change Error Correction Level
@@ -810,7 +810,7 @@ namespace priroVel
 										{
 											pH = 1;
 										}
-										RawPrinterHelper.SendStringToPrinter(pd.PrinterSettings.PrinterName, string.Concat(new String[]{Convert.ToChar(29).ToString(), Convert.ToChar(40).ToString(), Convert.ToChar(107).ToString(), Convert.ToChar((@barCode.Length + 3) % 256).ToString(), Convert.ToChar(pH).ToString(), Convert.ToChar(48).ToString(), Convert.ToChar(80).ToString(), Convert.ToChar(48).ToString(),@barCode}));
+										RawPrinterHelper.SendStringToPrinter(pd.PrinterSettings.PrinterName, string.Concat(new String[]{Convert.ToChar(29).ToString(), Convert.ToChar(40).ToString(), Convert.ToChar(107).ToString(), Convert.ToChar((barCode.Length + 3) % 256).ToString(), Convert.ToChar(pH).ToString(), Convert.ToChar(48).ToString(), Convert.ToChar(80).ToString(), Convert.ToChar(48).ToString(),barCode}));
 										
 										
 										//Change Columns Number
@@ -878,7 +878,7 @@ namespace priroVel
 									
 									if (rbtBarcodeCODABAR.Checked)
 									{
-										 ethernetStreamWriter.Write(string.Concat(new String[]{Convert.ToChar(29).ToString(), Convert.ToChar(107).ToString(), Convert.ToChar(m).ToString(), Convert.ToChar(codeLength+2).ToString(),cbxCharA.Text,@barCode,cbxCharB.Text}));
+										 ethernetStreamWriter.Write(string.Concat(new String[]{Convert.ToChar(29).ToString(), Convert.ToChar(107).ToString(), Convert.ToChar(m).ToString(), Convert.ToChar(codeLength+2).ToString(),cbxCharA.Text,barCode,cbxCharB.Text}));
 									
 										//Feed n lines
 										printLineFeedEthernetPrinter(2);
@@ -920,7 +920,7 @@ namespace priroVel
 									}
 									else
 									{
-										this.ethernetStreamWriter.Write(string.Concat(new String[]{Convert.ToChar(29).ToString(), Convert.ToChar(107).ToString(), Convert.ToChar(m).ToString(), Convert.ToChar(codeLength).ToString(),@barCode}));
+										this.ethernetStreamWriter.Write(string.Concat(new String[]{Convert.ToChar(29).ToString(), Convert.ToChar(107).ToString(), Convert.ToChar(m).ToString(), Convert.ToChar(codeLength).ToString(),barCode}));
 									
 										//Feed n lines
 										printLineFeedEthernetPrinter(2);
@@ -947,7 +947,7 @@ namespace priroVel
 										{
 											pH = 1;
 										}
-										this.ethernetStreamWriter.Write(string.Concat(new String[]{Convert.ToChar(29).ToString(), Convert.ToChar(40).ToString(), Convert.ToChar(107).ToString(), Convert.ToChar((@barCode.Length + 3) % 256).ToString(), Convert.ToChar(pH).ToString(), Convert.ToChar(49).ToString(), Convert.ToChar(80).ToString(), Convert.ToChar(48).ToString(),@barCode}));
+										this.ethernetStreamWriter.Write(string.Concat(new String[]{Convert.ToChar(29).ToString(), Convert.ToChar(40).ToString(), Convert.ToChar(107).ToString(), Convert.ToChar((barCode.Length + 3) % 256).ToString(), Convert.ToChar(pH).ToString(), Convert.ToChar(49).ToString(), Convert.ToChar(80).ToString(), Convert.ToChar(48).ToString(),barCode}));
 										
 										
 										//Change Error Correction Level
@@ -980,7 +980,7 @@ namespace priroVel
 										{
 											pH = 1;
 										}
-										this.ethernetStreamWriter.Write(string.Concat(new String[]{Convert.ToChar(29).ToString(), Convert.ToChar(40).ToString(), Convert.ToChar(107).ToString(), Convert.ToChar((@barCode.Length + 3) % 256).ToString(), Convert.ToChar(pH).ToString(), Convert.ToChar(48).ToString(), Convert.ToChar(80).ToString(), Convert.ToChar(48).ToString(),@barCode}));
+										this.ethernetStreamWriter.Write(string.Concat(new String[]{Convert.ToChar(29).ToString(), Convert.ToChar(40).ToString(), Convert.ToChar(107).ToString(), Convert.ToChar((barCode.Length + 3) % 256).ToString(), Convert.ToChar(pH).ToString(), Convert.ToChar(48).ToString(), Convert.ToChar(80).ToString(), Convert.ToChar(48).ToString(),barCode}));
 										
 										
 										//Change Columns Number

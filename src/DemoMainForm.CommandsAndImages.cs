@@ -28,12 +28,12 @@ namespace priroVel
 
                 if (rbtSerial.Checked && serialPort.IsOpen)
                 {
-                    serialPort.Write(GetBytesArrayFromString(txbHexCommands.Text.ToString()), 0, GetBytesArrayFromString(txbHexCommands.Text.ToString()).Length);
+                    serialPort.Write(GetBytesArrayFromString(txbHexCommands.Text), 0, GetBytesArrayFromString(txbHexCommands.Text).Length);
                     cutPaperSerialPrinter(chxCutPapper.Checked);
                 }
                 else if (rbtParallel.Checked && paralellSafeFileHandle != null && !paralellSafeFileHandle.IsClosed)
                 {
-                    paralellFileStream.Write(GetBytesArrayFromString(txbHexCommands.Text.ToString()), 0, GetBytesArrayFromString(txbHexCommands.Text.ToString()).Length);
+                    paralellFileStream.Write(GetBytesArrayFromString(txbHexCommands.Text), 0, GetBytesArrayFromString(txbHexCommands.Text).Length);
                     cutPaperParalellPrinter(chxCutPapper.Checked);
                 }
                 else if (rbtUsb.Checked)
@@ -47,7 +47,7 @@ namespace priroVel
                         {
                             // Each hex value becomes one char, so the string carries byte values
                             // as characters; values above FF do not fit in one byte.
-                            char command = Convert.ToChar(int.Parse(item.ToString(), System.Globalization.NumberStyles.HexNumber));
+                            char command = Convert.ToChar(int.Parse(item, System.Globalization.NumberStyles.HexNumber));
                             CommandsToPrint += command;
                         }
 
@@ -59,7 +59,7 @@ namespace priroVel
                 {
                     foreach (string item in commandEntered)
                     {
-                        char command = Convert.ToChar(int.Parse(item.ToString(), System.Globalization.NumberStyles.HexNumber));
+                        char command = Convert.ToChar(int.Parse(item, System.Globalization.NumberStyles.HexNumber));
                         CommandsToPrint += command;
                     }
 
@@ -75,8 +75,6 @@ namespace priroVel
 
         private void btnSendFileCommand_Click(object sender, EventArgs e)
         {
-            string TextToPrint = string.Empty;
-
             if (rbtSerial.Checked && serialPort.IsOpen)
                 printCommandsFromFileSerialPrinter();
             else if (rbtParallel.Checked && paralellSafeFileHandle != null && !paralellSafeFileHandle.IsClosed)
@@ -89,8 +87,6 @@ namespace priroVel
 
         private void imprimirArchivoDeTextoToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string TextToPrint = string.Empty;
-            
             if (rbtSerial.Checked && serialPort.IsOpen)
                 printFromFileSerialPrinter();
             else if (rbtParallel.Checked && paralellSafeFileHandle != null && !paralellSafeFileHandle.IsClosed)
@@ -103,8 +99,6 @@ namespace priroVel
 
         private void enviarArchivoDeComandosToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string TextToPrint = string.Empty;
-
             if (rbtSerial.Checked && serialPort.IsOpen)
                 printCommandsFromFileSerialPrinter();
             else if (rbtParallel.Checked && paralellSafeFileHandle != null && !paralellSafeFileHandle.IsClosed)
@@ -298,18 +292,17 @@ namespace priroVel
                 throw error;
             }
 
-            var bytes = document;
             // WritePrinter takes an unmanaged pointer, so the document is copied into CoTaskMem
             // first and freed after the page ends.
-            var unmanagedBytes = Marshal.AllocCoTaskMem(bytes.Length);
-            Marshal.Copy(bytes, 0, unmanagedBytes, bytes.Length);
+            var unmanagedBytes = Marshal.AllocCoTaskMem(document.Length);
+            Marshal.Copy(document, 0, unmanagedBytes, document.Length);
 
             var bytesWritten = 0;
             if (NativeMethods.StartPagePrinter(hPrinter))
             {
                 // The byte count actually written is returned in bytesWritten, but a short write
                 // is not reported.
-                NativeMethods.WritePrinter(hPrinter, unmanagedBytes, bytes.Length, out bytesWritten);
+                NativeMethods.WritePrinter(hPrinter, unmanagedBytes, document.Length, out bytesWritten);
                 NativeMethods.EndPagePrinter(hPrinter);
             }
             else
@@ -337,10 +330,9 @@ namespace priroVel
             if (rbtBarcodeUPCA.Checked || rbtBarcodeUPCE.Checked || rbtBarcodeEAN8.Checked || rbtBarcodeEAN13.Checked || rbtBarcodeCODABAR.Checked || rbtBarcodeITF.Checked)
             {
                 //Permitir solo numeros
-                char pressedCharacter = e.KeyChar;
                 // Backspace is let through so the user can still delete in the numeric-only
                 // barcode types.
-                if (Char.IsDigit(pressedCharacter) || e.KeyChar == Convert.ToChar(Keys.Back))
+                if (Char.IsDigit(e.KeyChar) || e.KeyChar == Convert.ToChar(Keys.Back))
                 {
                     e.Handled = false;
                 }
@@ -475,11 +467,10 @@ namespace priroVel
         /// <summary>
         /// METODO QUE CONVIERTE UN STRING A UN ARRAY DE BYTES
         /// </summary>
-        /// <param name="text0"></param>
+        /// <param name="hex"></param>
         /// <returns></returns>
-        private byte[] GetBytesArrayFromString(String text0)
+        private byte[] GetBytesArrayFromString(String hex)
         {
-            string hex = text0;
             List<byte> arr = new List<byte>();
 
             // Items outside 00..FF throw; there is no validation before parsing.

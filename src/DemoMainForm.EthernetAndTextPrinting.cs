@@ -18,7 +18,6 @@ namespace priroVel
         /// </summary>
         private void printFromFileUsbPrinter()
         {
-            string stringToPrint = string.Empty;
             OpenFileDialog openFileDialog = new OpenFileDialog();
 
             openFileDialog.Filter = "Archivo Txt |*txt";
@@ -85,10 +84,9 @@ namespace priroVel
                                 continue;
                             }
                             // A short token that is not hex, such as "zz", is copied as text too.
-                            if (item.ToString().Length < 3 && int.TryParse(item.ToString(), System.Globalization.NumberStyles.HexNumber, null, out int hexValue))
+                            if (item.Length < 3 && int.TryParse(item, System.Globalization.NumberStyles.HexNumber, null, out int hexValue))
                             {
-                                char c = Convert.ToChar(hexValue);
-                                texto += c;
+                                texto += Convert.ToChar(hexValue);
                             }
                             else
                             {
@@ -333,10 +331,9 @@ namespace priroVel
                         {
                             continue;
                         }
-                        if (item.ToString().Length < 3 && int.TryParse(item.ToString(), System.Globalization.NumberStyles.HexNumber, null, out int hexValue))
+                        if (item.Length < 3 && int.TryParse(item, System.Globalization.NumberStyles.HexNumber, null, out int hexValue))
                         {
-                            char c = Convert.ToChar(hexValue);
-                            texto += c;
+                            texto += Convert.ToChar(hexValue);
                         }
                         else
                         {
@@ -362,7 +359,7 @@ namespace priroVel
         /// </summary>
         private void btnPrintText_Click(object sender, EventArgs e)
         {
-            string stringFromTextboxToPrint = txbTextToPrint.Text.ToString();
+            string stringFromTextboxToPrint = txbTextToPrint.Text;
             if (rbtSerial.Checked)
             {
                 if (serialPort.IsOpen)
@@ -411,7 +408,6 @@ namespace priroVel
         /// </summary>
         private void btnPrintTextFile_Click(object sender, EventArgs e)
         {
-            string stringFromTextboxToPrint = string.Empty;
             if (rbtSerial.Checked && serialPort.IsOpen)
             {
                 printFromFileSerialPrinter();

@@ -781,20 +781,20 @@ namespace priroVel
                         foreach (string token in line.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
                         {
                             // Si no es un byte hexadecimal se envía la línea como texto.
-                            if (token.ToString().Length > 3 || !byte.TryParse(token, System.Globalization.NumberStyles.HexNumber, null, out byte commandByte))
+                            if (token.Length > 3 || !byte.TryParse(token, System.Globalization.NumberStyles.HexNumber, null, out byte commandByte))
                             {
                                 // Only the text goes out: the bytes parsed before it are dropped.
                                 commandBytes.Clear();
-                                serialPort.Write(line.ToString());
+                                serialPort.Write(line);
                                 break;
                             }
 
                             commandBytes.Add(commandByte);
                         }
 
-                        if (commandBytes.ToArray().Length > 0)
+                        if (commandBytes.Count > 0)
                         {
-                            serialPort.Write(commandBytes.ToArray(), 0, commandBytes.ToArray().Length);
+                            serialPort.Write(commandBytes.ToArray(), 0, commandBytes.Count);
                         }
 
                         // Every non-empty line ends with a line feed, including lines made only of
@@ -980,10 +980,10 @@ namespace priroVel
                         foreach (string token in line.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
                         {
                             // Si no es un byte hexadecimal se envía la línea como texto.
-                            if (token.ToString().Length > 3 || !byte.TryParse(token, System.Globalization.NumberStyles.HexNumber, null, out byte commandByte))
+                            if (token.Length > 3 || !byte.TryParse(token, System.Globalization.NumberStyles.HexNumber, null, out byte commandByte))
                             {
                                 commandBytes.Clear();
-                                byte[] lineBytes = Encoding.UTF8.GetBytes(line.ToString());
+                                byte[] lineBytes = Encoding.UTF8.GetBytes(line);
                                 paralellFileStream.Write(lineBytes, 0, lineBytes.Length);
                                 break;
                             }
@@ -991,9 +991,9 @@ namespace priroVel
                             commandBytes.Add(commandByte);
                         }
 
-                        if (commandBytes.ToArray().Length > 0)
+                        if (commandBytes.Count > 0)
                         {
-                            paralellFileStream.Write(commandBytes.ToArray(), 0, commandBytes.ToArray().Length);
+                            paralellFileStream.Write(commandBytes.ToArray(), 0, commandBytes.Count);
                         }
 
                         printLineFeedParalellPrinter(1);
