@@ -15,7 +15,7 @@ namespace priroVel.Tests
     public class JobTests
     {
         [Fact]
-        public void Job01_WindowOpensWithItsListsFilled()
+        public void WindowOpensWithItsListsFilled()
         {
             Demo.Run(demo =>
             {
@@ -34,7 +34,7 @@ namespace priroVel.Tests
         }
 
         [Fact]
-        public void Job02_ModelSetsBaudRateCodesAndTestPage()
+        public void ModelSetsBaudRateCodesAndTestPage()
         {
             Demo.Run(demo =>
             {
@@ -55,7 +55,7 @@ namespace priroVel.Tests
         }
 
         [Fact]
-        public void Job03_ConnectAndDisconnectTheLink()
+        public void ConnectAndDisconnectTheLink()
         {
             Demo.Run(demo =>
             {
@@ -70,7 +70,7 @@ namespace priroVel.Tests
         [InlineData("Serial")]
         [InlineData("Parallel")]
         [InlineData("USB")]
-        public void Job04_PrintTextWithAlignmentEffectsAndCut(string link)
+        public void PrintTextWithAlignmentEffectsAndCut(string link)
         {
             Demo.Run(demo =>
             {
@@ -98,7 +98,7 @@ namespace priroVel.Tests
         }
 
         [Fact]
-        public void Job05_FontEffectsTestPagePrints32LinesThenResetsTheControls()
+        public void FontEffectsTestPagePrints32LinesThenResetsTheControls()
         {
             Demo.Run(demo =>
             {
@@ -116,7 +116,7 @@ namespace priroVel.Tests
         }
 
         [Fact]
-        public void Job06_ApplyPaperSize()
+        public void ApplyPaperSize()
         {
             Demo.Run(demo =>
             {
@@ -127,7 +127,7 @@ namespace priroVel.Tests
         }
 
         [Fact]
-        public void Job07_SendHexCommands()
+        public void SendHexCommands()
         {
             Demo.Run(demo =>
             {
@@ -137,7 +137,7 @@ namespace priroVel.Tests
         }
 
         [Fact]
-        public void Job08_PrintBarcode()
+        public void PrintBarcode()
         {
             Demo.Run(demo =>
             {
@@ -157,7 +157,7 @@ namespace priroVel.Tests
         }
 
         [Fact]
-        public void Job09_InitializePrinterResetsPrinterAndControls()
+        public void InitializePrinterResetsPrinterAndControls()
         {
             Demo.Run(demo =>
             {
@@ -172,7 +172,7 @@ namespace priroVel.Tests
         }
 
         [Fact]
-        public void Job10_PrintTextFile()
+        public void PrintTextFile()
         {
             Demo.Run(demo =>
             {
@@ -184,7 +184,7 @@ namespace priroVel.Tests
         }
 
         [Fact]
-        public void Job11_PrintImageAsBitImageOverUsb()
+        public void PrintImageAsBitImageOverUsb()
         {
             Demo.Run(demo =>
             {
@@ -206,7 +206,7 @@ namespace priroVel.Tests
         }
 
         [Fact]
-        public void Job12_SendCommandFile()
+        public void SendCommandFile()
         {
             Demo.Run(demo =>
             {
@@ -218,7 +218,7 @@ namespace priroVel.Tests
         }
 
         [Fact]
-        public void Job13_PrintSelfTestPage()
+        public void PrintSelfTestPage()
         {
             Demo.Run(demo =>
             {
@@ -227,7 +227,7 @@ namespace priroVel.Tests
         }
 
         [Fact]
-        public void Job14_PrintSampleInvoice()
+        public void PrintSampleInvoice()
         {
             Demo.Run(demo =>
             {
@@ -240,7 +240,7 @@ namespace priroVel.Tests
         }
 
         [Fact]
-        public void Job15_PrintAllBarcodes()
+        public void PrintAllBarcodes()
         {
             Demo.Run(demo =>
             {
@@ -255,7 +255,7 @@ namespace priroVel.Tests
         }
 
         [Fact]
-        public void Job16_PrintBlocks()
+        public void PrintBlocks()
         {
             Demo.Run(demo =>
             {
@@ -266,7 +266,7 @@ namespace priroVel.Tests
         }
 
         [Fact]
-        public void Job17_PrintRollingAscii()
+        public void PrintRollingAscii()
         {
             Demo.Run(demo =>
             {
@@ -279,7 +279,7 @@ namespace priroVel.Tests
         }
 
         [Fact]
-        public void Job18_AboutShowsTitleAndVersion()
+        public void AboutShowsTitleAndVersion()
         {
             Demo.Run(demo =>
             {
