@@ -366,8 +366,8 @@ namespace priroVel
 
                     case "C":
                         // Code set C takes digits only; backspace stays allowed through \b.
-                        Regex regexeCodeC = new Regex(@"[^0-9\b]");
-                        if (regexeCodeC.IsMatch(e.KeyChar.ToString()))
+                        Regex regexCodeC = new Regex(@"[^0-9\b]");
+                        if (regexCodeC.IsMatch(e.KeyChar.ToString()))
                         {
                             e.Handled = true;
                         }

@@ -1033,7 +1033,7 @@ namespace priroVel
             }
         }
 
-        void getFontEffectsFromControlsToUbs()
+        void getFontEffectsFromControlsToUsb()
         {
             bFontEffects[0] = rbtFontTypeB.Checked;
             bFontEffects[3] = chxEmphasis.Checked;
@@ -1046,7 +1046,7 @@ namespace priroVel
 
         void setFontEffectsUsbPrinter(PrinterSettings printerSettings)
         {
-            getFontEffectsFromControlsToUbs();
+            getFontEffectsFromControlsToUsb();
 
             // The byte from toByte passes through Convert.ToChar into the string, so it stays
             // within 0 to 255.
